@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Runtime.Serialization.Formatters.Binary;
-using CLI = FilteringClient;
 using System.Data;
 using Fence.Engine.Entities;
 using System.Security;
