@@ -37,7 +37,7 @@ namespace Fence.Controls
 			this.beRight = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
 			this.beBottom = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
 			this.beTop = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
-			this.pLoading = new Fence.DoubleBufferPanel();
+			this.pLoading = new Fence.Controls.DoubleBufferPanel();
 			this.ll1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.ll0 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.pbIL = new System.Windows.Forms.PictureBox();
@@ -56,11 +56,11 @@ namespace Fence.Controls
 			this.l1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.l4 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.tbHost = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-			this.policySelector = new Fence.PolicySelector();
-			this.uControl = new Fence.ControlPanel();
-			this.bClearWhite = new Fence.FenceButton();
-			this.bClearBlack = new Fence.FenceButton();
-			this.bAddHost = new Fence.FenceButton();
+			this.policySelector = new Fence.Controls.PolicySelector();
+			this.uControl = new Fence.Controls.ControlPanel();
+			this.bClearWhite = new Fence.Controls.FenceButton();
+			this.bClearBlack = new Fence.Controls.FenceButton();
+			this.bAddHost = new Fence.Controls.FenceButton();
 			this.kryptonWrapLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 			this.bSaveListHost = new ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.l6 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();

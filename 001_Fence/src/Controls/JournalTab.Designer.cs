@@ -8,6 +8,7 @@ namespace Fence.Controls {
     using Fence.Engine.Entities;
     using Fence.Engine.Modules;
     using Fence.Pages;
+    using PlotControlLibrary;
     
     
     public class JournalTab : global::System.Windows.Forms.UserControl {

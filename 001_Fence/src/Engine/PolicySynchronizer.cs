@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System;
 using System.Threading;
 using Fence.Engine.Entities;
+using Fence.Engine.Modules;
 
 namespace Fence.Engine
 {

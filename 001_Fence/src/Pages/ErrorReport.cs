@@ -7,7 +7,6 @@ using System.ComponentModel;
 using Microsoft.Win32;
 using ComponentFactory.Krypton.Toolkit;
 
-using Fence.Engine.Tools.Trace;
 using Fence.Engine;
 using Fence.Engine.Modules;
 using Fence.Engine.Tools;

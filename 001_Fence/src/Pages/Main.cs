@@ -1,11 +1,9 @@
 namespace Fence.Pages
 {
-    using Components;
     using Controls;
     using Engine;
     using Engine.Entities;
     using Engine.Modules;
-    using DraroViaClient;
     using PlotControlLibrary;
     using ComponentFactory.Krypton.Toolkit;
     using System;

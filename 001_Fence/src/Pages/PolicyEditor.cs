@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Fence.Controls;
-using Fence.Engine.Reports;
 using Fence.Engine.Entities;
 using Fence.Engine.Modules;
-using Fence.Core.FolderTree;
 
 namespace Fence.Pages
 {
@@ -57,7 +55,7 @@ namespace Fence.Pages
             // The text is not trimmed, so only a truly empty name is stopped here.
             if (string.IsNullOrEmpty(tbName.Text))
             {
-                MessageForm.Show(Fence.Properties.Resources.S600006, Fence.Properties.Resources.S200003, Fence.Controls.MessageFormIcon.Warning, MessageFormButtons.OK);
+                MessageForm.Show(Fence.Properties.Resources.S600006, Fence.Properties.Resources.S200003, MessageFormIcon.Warning, MessageFormButtons.OK);
                 return;
             }
 

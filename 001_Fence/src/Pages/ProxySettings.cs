@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using Fence.Common;
 using Fence.Controls;
 using Fence.Engine;
 using Fence.Engine.Modules;
-using Fence.Engine.Core;
-using Fence.Engine.FilteringProcess;
-using Fence.Engine.Service;
-using Fence.Engine.Reflection;
 using Fence.Properties;
 
 namespace Fence.Pages

@@ -3,7 +3,6 @@ using System.Security.AccessControl;
 using System.Threading;
 using System.Windows.Forms;
 using Fence.Controls;
-using Fence.Engine.FileIO.Local;
 
 namespace Fence.Pages
 {

@@ -65,7 +65,7 @@ namespace Fence.Pages
                 // A shared group keeps its policy for the other members. This user is removed by
                 // SID, ignoring case, and the group is marked changed before the user gets a group
                 // of their own.
-                _currentUserGroup.Users.RemoveAll(user => string.Equals(user.SID, _currentUser.User.Value, StringComparison.OrdinalIgnoreCase));
+                _currentUserGroup.Users.RemoveAll(user => string.Equals(user.SID, Fence.Engine.Tools.CurrentUser.Sid, StringComparison.OrdinalIgnoreCase));
                 _currentUserGroup.Status = DbObjectEditStatus.Changed;
                 AppData.AddGroupForCurrentUser();
             }

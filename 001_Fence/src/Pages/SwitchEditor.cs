@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Fence.Controls;
-using Fence.Engine.Reports;
 using Fence.Engine.Entities;
 using Fence.Engine.Modules;
-using Fence.Core.FolderTree;
 
 namespace Fence.Pages
 {

@@ -44,7 +44,7 @@ namespace Fence.Engine.Entities
                
                     try
                     {
-                        users = Modules.Users.GetUsersForDomain(_domainInfo);
+                        users = Engine.Users.GetUsersForDomain(_domainInfo);
                     }
                     catch (Exception e)
                     {
@@ -59,7 +59,7 @@ namespace Fence.Engine.Entities
 
                     try
                     {
-                        users = Modules.Users.GetLocalUsers();
+                        users = Engine.Users.GetLocalUsers();
                     }
                     catch (Exception e)
                     {

@@ -14,8 +14,6 @@ using Fence.Engine.Tools;
 using Fence.Engine.Entities.ClientCommands;
 using System.IO;
 using Fence.Pages;
-using Fence.Engine.Exceptions;
-using Fence.Configuration;
 
 namespace Fence.Engine.Modules
 {
@@ -2546,7 +2544,7 @@ namespace Fence.Engine.Modules
                 WindowsIdentity identity = WindowsIdentity.GetCurrent();
                 foreach (UserInfo user in group.Users)
                 {
-                    if (String.Equals(user.SID, identity.User.Value, StringComparison.OrdinalIgnoreCase))
+                    if (String.Equals(user.SID, CurrentUser.Sid, StringComparison.OrdinalIgnoreCase))
                     {
                         return group;
                     }
@@ -2559,7 +2557,7 @@ namespace Fence.Engine.Modules
         {
             WindowsIdentity windowsIdentity = WindowsIdentity.GetCurrent();
             UserInfo user = new UserInfo(windowsIdentity.Name);
-            user.SID = windowsIdentity.User.Value;
+            user.SID = CurrentUser.Sid;
             GroupInfo group = new GroupInfo(string.Format(Properties.Resources.S901911, windowsIdentity.Name));
             group.Users.Add(user);
             group.CurrentPolicy = SelectedPolicy;

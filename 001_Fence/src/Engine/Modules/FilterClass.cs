@@ -823,7 +823,7 @@ namespace Fence.Engine.Modules
                     {
                         // The first group containing the current Windows user decides the policy.
                         // A user in no group gets the default policy.
-                        if (WindowsIdentity.GetCurrent().User.Value == user.SID)
+                        if (Fence.Engine.Tools.CurrentUser.Sid == user.SID)
                         {
                             return group.Policy.Params.m_idPolicy;
                         }
@@ -2395,7 +2395,7 @@ namespace Fence.Engine.Modules
             try
             {
                 ManagerClass manager = new ManagerClass();
-                if (!manager.Authorize(WindowsIdentity.GetCurrent().User.Value, APP_GUID))
+                if (!manager.Authorize(Fence.Engine.Tools.CurrentUser.Sid, APP_GUID))
                 {
                     throw new FilterException(Resources.S200408);
                 }

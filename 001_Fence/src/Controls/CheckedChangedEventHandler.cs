@@ -1,0 +1,9 @@
+namespace Fence.Controls
+{
+    using System;
+
+    /// <summary>
+    /// Handler of the CheckedChanged event of FenceSwitch and SwitchItem.
+    /// </summary>
+    public delegate void CheckedChangedEventHandler(object sender, EventArgs e);
+}

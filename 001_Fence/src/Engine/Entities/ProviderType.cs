@@ -1,0 +1,11 @@
+namespace Fence.Engine.Entities
+{
+    /// <summary>
+    /// Where a users provider takes its accounts from.
+    /// </summary>
+    public enum ProviderType
+    {
+        LocalAccounts,
+        DomainAccounts
+    }
+}
