@@ -190,7 +190,7 @@ namespace FilteringCLI
             Store.Change(root =>
             {
                 XElement types = Store.FindFileTypes(root, ID);
-                Store.FindById(types.Elements("Extension"), extId, "Расширение").Remove();
+                Store.FindById(types.Elements("Extension"), extId, "расширение").Remove();
                 foreach (XElement policy in root.Element("Policies").Elements("Policy"))
                 {
                     Store.RemoveFromSet(policy, "Extension", extId);
@@ -263,7 +263,7 @@ namespace FilteringCLI
 
         public void RemoveUser(int userId)
         {
-            Store.Change(root => Store.FindById(Store.FindGroup(root, ID).Elements("User"), userId, "Пользователь").Remove());
+            Store.Change(root => Store.FindById(Store.FindGroup(root, ID).Elements("User"), userId, "пользователь").Remove());
         }
 
         public void SetPolicy(Guid policyId)

@@ -243,34 +243,34 @@ namespace FilteringCLI
             XElement item = items.FirstOrDefault(e => Int(e, "ID") == id);
             if (item == null)
             {
-                throw Invalid(what + " не найден: " + id);
+                throw Invalid("Не найдено: " + what + " " + id);
             }
             return item;
         }
 
         internal static XElement FindCategory(XElement root, int id)
         {
-            return FindById(root.Element("Categories").Elements("Category"), id, "Категория");
+            return FindById(root.Element("Categories").Elements("Category"), id, "категория");
         }
 
         internal static XElement FindFileTypes(XElement root, int id)
         {
-            return FindById(root.Element("FileTypes").Elements("FileTypes"), id, "Тип файлов");
+            return FindById(root.Element("FileTypes").Elements("FileTypes"), id, "тип файлов");
         }
 
         internal static XElement FindExtension(XElement root, int id)
         {
-            return FindById(root.Element("FileTypes").Elements("FileTypes").Elements("Extension"), id, "Расширение");
+            return FindById(root.Element("FileTypes").Elements("FileTypes").Elements("Extension"), id, "расширение");
         }
 
         internal static XElement FindServicePort(XElement root, int id)
         {
-            return FindById(root.Element("ServicePorts").Elements("ServicePort"), id, "Порт");
+            return FindById(root.Element("ServicePorts").Elements("ServicePort"), id, "порт");
         }
 
         internal static XElement FindGroup(XElement root, int id)
         {
-            return FindById(root.Element("Groups").Elements("Group"), id, "Группа");
+            return FindById(root.Element("Groups").Elements("Group"), id, "группа");
         }
 
         /// <summary>
