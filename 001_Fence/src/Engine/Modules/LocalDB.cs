@@ -25,9 +25,9 @@ namespace Fence.Engine.Modules
 
         const string DB_FILENAME = "DraroVia.dat"; //Имя двоичного файла инициализации
 
-        const string DB_KEY = "<DB_KEY_BASE64>"; //Ключ для шифрования данных
+        const string DB_KEY = "aJJlbECeEAS4hrkihd+SnFVXuaXkJq9T"; //Ключ для шифрования данных
 
-        const string DB_VECTOR = "<DB_VECTOR_BASE64>"; //Вектор для шифрования данных
+        const string DB_VECTOR = "3CxZeYuOx4s="; //Вектор для шифрования данных
 
         private static DataSet _db; //Данные продукта
 
