@@ -48,7 +48,7 @@ namespace FilteringCLI
             new[] { "PostQuery", "false" },
             new[] { "DynamicFiltration", "0" },
             new[] { "StandbyMode", "0" },
-            new[] { "StandbyTime", "0001-01-01T00:00:00" },
+            new[] { "StandbyTime", "" },
             new[] { "BlockTaskManager", "false" },
             new[] { "BlockRegistryEditor", "false" },
             new[] { "BlockRunProgram", "false" },
@@ -377,8 +377,16 @@ namespace FilteringCLI
             return (text.Length == 0) ? NoDate : XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.RoundtripKind);
         }
 
+        /// <summary>
+        /// A date crosses the engine's interface as an OLE date, which has nothing earlier than
+        /// the OLE zero date.
+        /// </summary>
         internal static string Format(DateTime value)
         {
+            if (value < NoDate)
+            {
+                value = NoDate;
+            }
             return XmlConvert.ToString(value, XmlDateTimeSerializationMode.RoundtripKind);
         }
 

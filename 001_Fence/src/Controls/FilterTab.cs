@@ -123,6 +123,8 @@ namespace Fence.Controls
                 row.Dispose();
             }
             _rows.Clear();
+            // New rows are placed from the top of the list, not from where it was scrolled to.
+            pSwitches.AutoScrollPosition = new Point(0, 0);
 
             // Only the download-files root is editable; its setup link opens the file groups in
             // edit mode.

@@ -68,6 +68,14 @@ namespace Fence.Pages
             get { return _item == AppData.DownloadFilesRoot; }
         }
 
+        /// <summary>
+        /// The extension boxes belong to the edit mode of one group's list.
+        /// </summary>
+        private bool IsExtensionEditor
+        {
+            get { return _isEditMode && !IsGroupList; }
+        }
+
         #region Rows
 
         /// <summary>
@@ -145,6 +153,7 @@ namespace Fence.Pages
                 control.Dispose();
             }
             _rows.Clear();
+            pItems.AutoScrollPosition = new Point(0, 0);
 
             foreach (SwitchItemInfo kid in _item.Kids)
             {
@@ -163,7 +172,7 @@ namespace Fence.Pages
                 SwitchItemInfo kid = (SwitchItemInfo)row.Tag;
                 if (_isEditMode && kid.IsEditable)
                 {
-                    KryptonLinkLabel lRename = CreateLink("Изменить", kid);
+                    KryptonLinkLabel lRename = CreateLink(IsGroupList ? "Переименовать" : "Изменить", kid);
                     lRename.LinkClicked += lRename_LinkClicked;
                     lRename.Location = new Point(rowWidth, top + (row.Height - lRename.Height) / 2);
                     pItems.Controls.Add(lRename);
@@ -198,7 +207,9 @@ namespace Fence.Pages
         /// </summary>
         private void LayoutDialog(int listWidth, int listHeight)
         {
-            int top = lDesc.Visible ? lDesc.Bottom + 10 : lTitle.Bottom + 10;
+            // Visible reads false until the dialog is shown, so the layout asks the same
+            // conditions that set it.
+            int top = string.IsNullOrEmpty(lDesc.Text) ? lTitle.Bottom + 10 : lDesc.Bottom + 10;
             int height = Math.Min(listHeight, MAX_LIST_HEIGHT);
             if (listHeight > height)
             {
@@ -209,7 +220,7 @@ namespace Fence.Pages
             top = pItems.Bottom + 10;
 
             lAddGroup.Location = new Point(FORM_MARGIN, top);
-            if (lAddGroup.Visible)
+            if (_isEditMode && IsGroupList)
             {
                 top = lAddGroup.Bottom + 10;
             }
@@ -219,7 +230,7 @@ namespace Fence.Pages
             lExtDescription.Location = new Point(tExtension.Right + 15, top + 4);
             tExtDescription.Location = new Point(lExtDescription.Right + 5, top);
             bSaveExtension.Location = new Point(tExtDescription.Right + 15, top - 2);
-            if (tExtension.Visible)
+            if (IsExtensionEditor)
             {
                 listWidth = Math.Max(listWidth, bSaveExtension.Right - FORM_MARGIN);
                 top = bSaveExtension.Bottom + 10;
@@ -432,13 +443,11 @@ namespace Fence.Pages
             bSaveExtension.Name = "bSaveExtension";
             bSaveExtension.Size = new Size(100, 26);
             bSaveExtension.Click += bSaveExtension_Click;
-            // The extension boxes belong to the edit mode of one group's list.
-            bool editExtensions = _isEditMode && !IsGroupList;
-            lExtension.Visible = editExtensions;
-            tExtension.Visible = editExtensions;
-            lExtDescription.Visible = editExtensions;
-            tExtDescription.Visible = editExtensions;
-            bSaveExtension.Visible = editExtensions;
+            lExtension.Visible = IsExtensionEditor;
+            tExtension.Visible = IsExtensionEditor;
+            lExtDescription.Visible = IsExtensionEditor;
+            tExtDescription.Visible = IsExtensionEditor;
+            bSaveExtension.Visible = IsExtensionEditor;
             // bClose
             bClose.Name = "bClose";
             bClose.Size = new Size(110, 26);
