@@ -75,8 +75,13 @@ namespace ComponentFactory.Krypton.Toolkit
             PaletteBack backImage = state.Back.Image != null ? state.Back : StateCommon.Back;
             BackgroundImage = backImage.Image;
             BackgroundImageLayout = PaletteValue.Layout(backImage.ImageStyle);
-            PaletteValue.ApplyText(this,
-                PaletteValue.Pick(state.Content.ShortText.Color1, StateCommon.Content.ShortText.Color1),
+            Color text = PaletteValue.Pick(state.Content.ShortText.Color1, StateCommon.Content.ShortText.Color1);
+            if (text.IsEmpty)
+            {
+                // No colour for this state: back to the default, not the last state's colour.
+                ResetForeColor();
+            }
+            PaletteValue.ApplyText(this, text,
                 PaletteValue.Pick(state.Content.ShortText.Font, StateCommon.Content.ShortText.Font));
             Image = Values.Image;
             Invalidate();

@@ -81,6 +81,15 @@ namespace ComponentFactory.Krypton.Toolkit
             PaletteValue.ApplyText(this, StateCommon.Content.ShortText.Color1, StateCommon.Content.ShortText.Font);
         }
 
+        /// <summary>
+        /// Mono's docking leaves the inner panel at its first size, so it follows the box here.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Panel.Bounds = DisplayRectangle;
+        }
+
         public void BeginInit()
         {
         }

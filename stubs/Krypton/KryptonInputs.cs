@@ -163,6 +163,15 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteTriple StateActive { get; }
         public PaletteTriple StateNormal { get; }
         public DateTime CalendarTodayDate { get; set; }
+
+        /// <summary>
+        /// A date outside the picker's range (DateTime.MinValue resets it) shows as the nearest one.
+        /// </summary>
+        public new DateTime Value
+        {
+            get { return base.Value; }
+            set { base.Value = value < MinDate ? MinDate : (value > MaxDate ? MaxDate : value); }
+        }
         public PaletteMode PaletteMode { get; set; }
 
         private void ApplyState()

@@ -2246,6 +2246,8 @@ namespace Fence.Engine.Modules
                 _systemToolsRoot = null;
                 _rosReestrRoot = null;
                 _federalRoot = null;
+                _gamesRoot = null;
+                _referatsRoot = null;
 
                 _blackList = null;
                 _whiteList = null;
