@@ -153,12 +153,12 @@ namespace Fence.Engine
             else
             {
                 UserList = new AccountCollection();
+                try
+                {
                 SelectQuery query = new SelectQuery();
                 // Filtering on Domain equal to the machine name keeps only local accounts and
                 // excludes cached domain accounts.
                 query.QueryString = string.Format("select Name, Disabled, SID from Win32_UserAccount where Domain='{0}'", Environment.MachineName);
-                try
-                {
                     using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(query))
                     {
                         Console.WriteLine("User Accounts");
