@@ -550,19 +550,15 @@ namespace FilteringCLI
         }
 
         /// <summary>
-        /// Stores the licence and the e-mail. The stand-in checks nothing; the first call sets the
-        /// registration date.
+        /// Stores the licence and the e-mail. The stand-in checks nothing; a null licence is the
+        /// empty string, as a null BSTR is in COM. The first call sets the registration date.
         /// </summary>
         public void LicenceLCF(string licence, string email)
         {
-            if (licence == null)
-            {
-                throw Store.Invalid("Пустая лицензия.");
-            }
             Store.Change(root =>
             {
                 XElement settings = Store.Settings(root);
-                settings.SetAttributeValue("Licence", licence);
+                settings.SetAttributeValue("Licence", licence ?? string.Empty);
                 settings.SetAttributeValue("Login", email ?? string.Empty);
                 if (Store.Text(settings, "RegDate").Length == 0)
                 {

@@ -76,6 +76,15 @@ namespace ComponentFactory.Krypton.Toolkit
         public InputControlStyle InputControlStyle { get; set; }
         public PaletteMode PaletteMode { get; set; }
 
+        /// <summary>
+        /// As on Windows, the list is never narrower than the box; Mono would cut it.
+        /// </summary>
+        public new int DropDownWidth
+        {
+            get { return base.DropDownWidth; }
+            set { base.DropDownWidth = Math.Max(value, Width); }
+        }
+
         private void ApplyState()
         {
             PaletteContent state = (Enabled ? StateNormal : StateDisabled).ComboBox.Content;

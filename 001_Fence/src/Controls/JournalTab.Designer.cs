@@ -45,6 +45,7 @@ namespace Fence.Controls {
         private ComponentFactory.Krypton.Toolkit.KryptonLabel l5;
         private ComponentFactory.Krypton.Toolkit.KryptonComboBox cbPeriods;
         private TrafficPlotControl trafficPlot;
+        private Pager pager;
 
         public JournalTab() {
             InitializeComponent();
@@ -324,8 +325,6 @@ namespace Fence.Controls {
                     hostColumn.HeaderText = Properties.Resources.S900900;
                     hostColumn.Width = 200;
                     hostColumn.ValueType = typeof(string);
-                    hostColumn.TrackVisitedState = false;
-                    hostColumn.LinkColor = Color.RoyalBlue;
                     hostColumn.SortMode = DataGridViewColumnSortMode.Automatic;
                     ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn timeColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
                     timeColumn.HeaderText = Properties.Resources.S900901;
@@ -340,7 +339,6 @@ namespace Fence.Controls {
                     actionColumn.HeaderText = Properties.Resources.S900903;
                     actionColumn.Width = 100;
                     actionColumn.ValueType = typeof(string);
-                    actionColumn.VisitedLinkColor = Color.Silver;
                     actionColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn categoriesColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
                     categoriesColumn.HeaderText = Properties.Resources.S900904;
@@ -348,6 +346,10 @@ namespace Fence.Controls {
                     categoriesColumn.ValueType = typeof(string);
                     categoriesColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     gv.Columns.AddRange(new DataGridViewColumn[] { userColumn, hostColumn, timeColumn, stateColumn, actionColumn, categoriesColumn });
+                    // Mono sets a link column's colours only once it is in a grid.
+                    hostColumn.TrackVisitedState = false;
+                    hostColumn.LinkColor = Color.RoyalBlue;
+                    actionColumn.VisitedLinkColor = Color.Silver;
                     JournalFilter filter = GetFilter();
                     if (filter.BeginDate > filter.EndDate) {
                         MessageForm.Show(Properties.Resources.S200600, Properties.Resources.S200005, MessageFormIcon.Warning);
@@ -375,8 +377,6 @@ namespace Fence.Controls {
                     hostColumn.HeaderText = Properties.Resources.S900900;
                     hostColumn.Width = 466;
                     hostColumn.ValueType = typeof(string);
-                    hostColumn.TrackVisitedState = false;
-                    hostColumn.LinkColor = Color.RoyalBlue;
                     hostColumn.SortMode = DataGridViewColumnSortMode.Automatic;
                     ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn countColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
                     countColumn.HeaderText = Properties.Resources.S900905;
@@ -388,6 +388,8 @@ namespace Fence.Controls {
                     categoriesColumn.ValueType = typeof(string);
                     categoriesColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     gv.Columns.AddRange(new DataGridViewColumn[] { hostColumn, countColumn, categoriesColumn });
+                    hostColumn.TrackVisitedState = false;
+                    hostColumn.LinkColor = Color.RoyalBlue;
                     JournalFilter filter = GetFilter();
                     if (filter.BeginDate > filter.EndDate) {
                         MessageForm.Show(Properties.Resources.S200600, Properties.Resources.S200005, MessageFormIcon.Warning);
@@ -403,6 +405,9 @@ namespace Fence.Controls {
                     break;
                 }
             }
+            pager.ItemsCount = gv.RowCount;
+            pager.PageNumber = 1;
+            ShowPage(pager, EventArgs.Empty);
             if (source != null && source.Tables["Traffic"] != null) {
                 JournalFilter filter = GetFilter();
                 trafficPlot.LogicalFrameXMin = 0d;
@@ -449,6 +454,17 @@ namespace Fence.Controls {
                 trafficPlot.Items[0].DataSet = new GraphIt.Plots.DataSets.DiscretePlotDataSet(inPoints.Keys, inPoints.Values, GraphIt.Plots.DataSets.InterpolationType.Linear);
                 trafficPlot.Items[1].DataSet = new GraphIt.Plots.DataSets.DiscretePlotDataSet(outPoints.Keys, outPoints.Values, GraphIt.Plots.DataSets.InterpolationType.Linear);
                 trafficPlot.Redraw();
+            }
+        }
+
+        /// <summary>
+        /// Shows only the rows of the pager's page, in the grid's current order.
+        /// </summary>
+        private void ShowPage(object sender, EventArgs e) {
+            int first = (pager.PageNumber - 1) * pager.PageItems;
+            gv.CurrentCell = null;
+            foreach (DataGridViewRow row in gv.Rows) {
+                row.Visible = row.Index >= first && row.Index < first + pager.PageItems;
             }
         }
 
@@ -578,6 +594,7 @@ namespace Fence.Controls {
             this.pbIL = new System.Windows.Forms.PictureBox();
             this.gv = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.trafficPlot = new TrafficPlotControl();
+            this.pager = new Pager();
             this.bwLoad = new System.ComponentModel.BackgroundWorker();
             this.l4 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.cbUsers = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
@@ -917,6 +934,7 @@ namespace Fence.Controls {
             | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right) 
             | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)));
             this.gv.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv_CellContentClick);
+            this.gv.Sorted += new System.EventHandler(this.ShowPage);
             // 
             // trafficPlot
             // 
@@ -1076,6 +1094,14 @@ namespace Fence.Controls {
             resources.ApplyResources(this.uControl, "uControl");
             this.uControl.Name = "uControl";
             // 
+            // pager
+            // 
+            resources.ApplyResources(this.pager, "pager");
+            this.pager.Name = "pager";
+            // GetJournal reads at most 1000 rows and the pager has ten buttons.
+            this.pager.PageItems = 100;
+            this.pager.PageChanged += new System.EventHandler<PageChangedEventArgs>(this.ShowPage);
+            // 
             // JournalTab
             // 
             resources.ApplyResources(this, "$this");
@@ -1093,6 +1119,7 @@ namespace Fence.Controls {
             this.Controls.Add(this.cbAll);
             this.Controls.Add(this.bShow);
             this.Controls.Add(this.uControl);
+            this.Controls.Add(this.pager);
             this.Controls.Add(this.l0);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.pbHelp_Click);
             this.Name = "JournalTab";

@@ -21,6 +21,11 @@ namespace Fence.Controls
         private KryptonComboBox cbPolicies;
         private KryptonLabel l1;
         private BindingSource _bs = new BindingSource();
+        /// <summary>
+        /// True while BindPolicies rebinds. Mono's combo box raises SelectedIndexChanged for the
+        /// old position while the list is replaced, which would switch the policy back.
+        /// </summary>
+        private bool _isUpdate;
 
         public PolicySelector()
         {
@@ -29,6 +34,7 @@ namespace Fence.Controls
 
         public void BindPolicies()
         {
+            this._isUpdate = true;
             this._bs.DataSource = AppData.Policies;
             // Position is set before the list is bound, so the combo box opens on the selected
             // policy. IndexOf gives -1 when the selected policy is not in the list.
@@ -42,14 +48,18 @@ namespace Fence.Controls
             else
             {
                 this._bs.ResetBindings(false);
+                // Mono's combo box loses its selection on the reset; it is set again from the
+                // position.
+                this.cbPolicies.SelectedIndex = this._bs.Position;
             }
+            this._isUpdate = false;
         }
 
         private void cbPolicies_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Binding and setting Position also raise this event. Comparing Ids makes re-selecting
             // the current policy a no-op.
-            if (AppData.SelectedPolicy.Id != ((Guid) this.cbPolicies.SelectedValue))
+            if (!this._isUpdate && AppData.SelectedPolicy.Id != ((Guid) this.cbPolicies.SelectedValue))
             {
                 // Read-only policies never prompt. Answering No still switches, leaving the edits
                 // unsaved.

@@ -31,6 +31,7 @@ namespace Fence.Controls
             this.lDefaultProfile = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.lSynchronizePolicies = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.linkProxySettings = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lChangePassword = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.cbLanguage = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
             this.pContent = new System.Windows.Forms.Panel();
             this.kryptonLabel4 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -279,6 +280,16 @@ namespace Fence.Controls
             this.linkProxySettings.Values.Text = resources.GetString("linkProxySettings.Values.Text");
             this.linkProxySettings.LinkClicked += new System.EventHandler(this.bProxySettings_Click);
             // 
+            // lChangePassword
+            // 
+            resources.ApplyResources(this.lChangePassword, "lChangePassword");
+            this.lChangePassword.Name = "lChangePassword";
+            this.lChangePassword.OverrideNotVisited.ShortText.Color1 = System.Drawing.Color.FromArgb(51, 153, 255);
+            this.lChangePassword.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(51, 153, 255);
+            this.lChangePassword.StateCommon.ShortText.Font = new System.Drawing.Font("Tahoma", 13F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Pixel);
+            this.lChangePassword.Values.Text = resources.GetString("lChangePassword.Values.Text");
+            this.lChangePassword.LinkClicked += new System.EventHandler(this.lChangePassword_LinkClicked);
+            // 
             // cbLanguage
             // 
             this.cbLanguage.DisplayMember = "Name";
@@ -331,6 +342,7 @@ namespace Fence.Controls
             this.pContent.Controls.Add(this.fsProxySettings);
             this.pContent.Controls.Add(this.fsSafeSearch);
             this.pContent.Controls.Add(this.linkProxySettings);
+            this.pContent.Controls.Add(this.lChangePassword);
             this.pContent.Controls.Add(this.lSynchronizePolicies);
             this.pContent.Controls.Add(this.lDefaultProfile);
             this.pContent.Controls.Add(this.l1);
@@ -825,6 +837,7 @@ namespace Fence.Controls
         private FenceSwitch fsProxySettings;
         private FenceSwitch fsSafeSearch;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel linkProxySettings;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lChangePassword;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lSynchronizePolicies;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lDefaultProfile;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel l1;

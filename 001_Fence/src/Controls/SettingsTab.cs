@@ -527,6 +527,14 @@ namespace Fence.Controls
             _isUpdate = false;
         }
 
+        private void lChangePassword_LinkClicked(Object sender, EventArgs e)
+        {
+            using (var form = new ChangePassword())
+            {
+                form.ShowDialog();
+            }
+        }
+
         private void SettingsTab_Layout(Object sender, LayoutEventArgs e)
         {
             // Runs on every layout pass, keeping the default-profile label and link current.

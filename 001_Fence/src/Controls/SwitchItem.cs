@@ -236,9 +236,11 @@ namespace Fence.Controls
                 SetupLinkClicked(this, EventArgs.Empty);
             // Tells fs_CheckedChanged that this change only syncs the switch with the item after
             // the dialog. It then applies Check instead of CheckWithKids, skips the read-only
-            // notice, and clears the flag.
+            // notice, and clears the flag. An unset switch that stays unset raises nothing, so the
+            // flag is cleared here too.
             _isUpdate = true;
             fs.State = _item.State;
+            _isUpdate = false;
             
         }
         #endregion Event handlers

@@ -981,6 +981,9 @@ namespace Fence.Pages
         {
             if (disposing && (this.components != null))
             {
+                // Mono's NotifyIcon does not join the container it is given; left to its
+                // finalizer, it fails at exit once the display is closed.
+                this.ni.Dispose();
                 this.components.Dispose();
             }
             base.Dispose(disposing);

@@ -19,11 +19,11 @@ namespace Fence.Pages
 	public class PopupMessageForm : PopupForm
 	{
 		/// <summary>
-		/// Session-local named event, seen only by processes in the same logon session. Manual
-		/// reset: once set, it stays signalled until someone resets it.
+		/// Session-local named event, seen only by processes in the same logon session. Auto
+		/// reset: each hide lets one waiting message through.
 		/// </summary>
 		public const string EVENT_POPUP_MESSAGE_CLOSED = @"Local\84AFCA7D-92B5-48cb-A5FC-024D2521FE83";
-		EventWaitHandle _closedEvent = new EventWaitHandle(false, EventResetMode.ManualReset, EVENT_POPUP_MESSAGE_CLOSED, out wasCreated, EventSecurity.Get());
+		EventWaitHandle _closedEvent = new EventWaitHandle(false, EventResetMode.AutoReset, EVENT_POPUP_MESSAGE_CLOSED, out wasCreated, EventSecurity.Get());
 		protected static bool wasCreated;
 
 		private System.ComponentModel.IContainer components;

@@ -157,7 +157,10 @@ namespace Fence.Pages
 
             foreach (SwitchItemInfo kid in _item.Kids)
             {
-                _rows.Add(CreateRow(kid, _isEditMode));
+                SwitchItem row = CreateRow(kid, _isEditMode);
+                // The row raises this once the kid's own dialog has closed.
+                row.SetupLinkClicked += delegate { TakeBackFocus(); };
+                _rows.Add(row);
             }
             int rowWidth = AlignRows(_rows) + COLUMN_MARGIN;
 
@@ -258,6 +261,7 @@ namespace Fence.Pages
             using (SwitchEditor editor = new SwitchEditor())
             {
                 editor.ShowDialog();
+                TakeBackFocus();
                 if (editor.IsItemChanged)
                 {
                     FillItems();
@@ -279,6 +283,7 @@ namespace Fence.Pages
                 using (SwitchEditor editor = new SwitchEditor(kid))
                 {
                     editor.ShowDialog();
+                    TakeBackFocus();
                     if (editor.IsItemChanged)
                     {
                         FillItems();
@@ -305,8 +310,10 @@ namespace Fence.Pages
             }
 
             SwitchItemInfo kid = (SwitchItemInfo)((Control)sender).Tag;
-            if (MessageForm.Show(string.Format("Удалить «{0}»?", kid.Title), Resources.S200006,
-                    MessageFormIcon.Question, MessageFormButtons.YesNo) != DialogResult.Yes)
+            DialogResult answer = MessageForm.Show(string.Format("Удалить «{0}»?", kid.Title), Resources.S200006,
+                MessageFormIcon.Question, MessageFormButtons.YesNo);
+            TakeBackFocus();
+            if (answer != DialogResult.Yes)
             {
                 return;
             }
@@ -343,6 +350,7 @@ namespace Fence.Pages
             if (string.IsNullOrEmpty(tExtension.Text.Trim()))
             {
                 MessageForm.Show("Введите расширение файла.", _item.Title, MessageFormIcon.Warning);
+                TakeBackFocus();
                 return;
             }
 
@@ -374,6 +382,15 @@ namespace Fence.Pages
             tExtension.Text = string.Empty;
             tExtDescription.Text = string.Empty;
             bSaveExtension.Text = "Добавить";
+        }
+
+        /// <summary>
+        /// Under Mono no window has the keyboard once a dialog opened from this one closes, so
+        /// Escape would not reach CancelButton; on Windows the focus is already back.
+        /// </summary>
+        private void TakeBackFocus()
+        {
+            Focus();
         }
 
         #endregion Editing

@@ -2096,7 +2096,7 @@ namespace Fence.Engine.Modules
             // value as an attribute and the name as text.
             ProcessStartInfo info = new ProcessStartInfo {
                 Verb = "runas",
-                FileName = System.Windows.Forms.Application.StartupPath + @"\netpolice_s.exe"
+                FileName = Path.Combine(System.Windows.Forms.Application.StartupPath, "netpolice_s.exe")
             };
             StringBuilder output = new StringBuilder();
             XmlWriter writer = XmlWriter.Create(output);

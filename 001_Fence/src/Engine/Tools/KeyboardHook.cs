@@ -16,9 +16,9 @@ namespace Fence.Engine.Tools
 
     /// <summary>
     /// A system-wide keyboard hook (WH_KEYBOARD_LL) that raises KeyPressed when the hot key
-    /// Ctrl+Alt+Shift+F is pressed in any program, so the window can be called up while the tray
-    /// icon is hidden. The hook runs on the thread that created the object, which must pump
-    /// messages.
+    /// Ctrl+Shift+N (the one the System tab names) is pressed in any program, so the window can be
+    /// called up while the tray icon is hidden. The hook runs on the thread that created the object,
+    /// which must pump messages.
     /// </summary>
     public class KeyboardHook : IDisposable
     {
@@ -26,8 +26,8 @@ namespace Fence.Engine.Tools
         private const int WM_KEYDOWN = 0x0100;
         private const int WM_SYSKEYDOWN = 0x0104;
 
-        private const Keys HOT_KEY = Keys.F;
-        private const Keys HOT_KEY_MODIFIERS = Keys.Control | Keys.Alt | Keys.Shift;
+        private const Keys HOT_KEY = Keys.N;
+        private const Keys HOT_KEY_MODIFIERS = Keys.Control | Keys.Shift;
 
         private delegate IntPtr LowLevelKeyboardProc(int nCode, IntPtr wParam, IntPtr lParam);
 
