@@ -39,6 +39,10 @@ namespace Fence.Tests
             AppData.InitEventSenders();
         }
 
+        /// <summary>
+        /// New groups are numbered on, get the default policy and are stored by Apply; a group never
+        /// stored is simply dropped. The account stands for one WMI would list on Windows.
+        /// </summary>
         [Fact]
         public void UsersTabGroupsAccountsAndGivesTheGroupAPolicy()
         {
