@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -110,6 +111,8 @@ namespace Fence
 
                 AppData.Init();
                 AppData.Exit += (s, e) => Exit();
+                // The interface language is the engine's setting chosen on the Settings tab (2 English, 1 Russian).
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppData.GetFilter().Language == 2 ? "en-US" : "ru-RU");
                 if (AppData.GetFilter().IsAppRegistered())
                 {
                     MainForm = new Main();
