@@ -1,0 +1,534 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using Fence.Controls;
+using Fence.Engine.Entities;
+using Fence.Engine.Modules;
+using Fence.Engine.Tools;
+using Fence.Pages;
+using FilteringCLI;
+using Xunit;
+
+namespace Fence.Tests
+{
+    /// <summary>
+    /// The main window's tray popups, main switch, allow popup, server messages and update link,
+    /// through its own handlers. The licence is never valid here, as with the refusing server: the
+    /// client does what it does without one.
+    /// </summary>
+    public class TrayFilterTests : IClassFixture<TrayFilterTests.Server>, IDisposable
+    {
+        private const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        private const int TIMEOUT = 10000;
+        private const string PASSWORD = "секрет";
+        private static readonly ResourceManager _texts = new ResourceManager("Fence.Properties.Resources", typeof(App).Assembly);
+        private readonly Server _server;
+        private readonly FilterClass _filter = new FilterClass();
+        private readonly Main _previous = App.MainForm;
+        private readonly string _password = LocalDB.PasswordCache;
+        private Main _main;
+
+        static TrayFilterTests()
+        {
+            TestStore.UseLocalDb();
+            AppData.GetFilter().Init();
+            AppData.InitEventSenders();
+            // Three of the watchers AppData.Init starts: the filter state follows the engine's
+            // status event, server messages loaded by CheckServerCommands and the pages the
+            // engine blocks reach the window.
+            StartWatcher("WatchFilterStatus", AppData.EVENT_FILTER_CHANGE_STATUS);
+            StartWatcher("WatchPopupMessages", AppData.EVENT_SERVER_MESSAGES_LOADED);
+            StartWatcher("WatchAllowResourceEvent", AppData.EVENT_ALLOW_RESOURCE);
+        }
+
+        public TrayFilterTests(Server server)
+        {
+            _server = server;
+            _filter.Init();
+            LocalDB.PasswordCache = PASSWORD;
+            // No update is pending or named, so showing the window asks nothing.
+            LocalDB.SetUpdateInfo(UpdateInfo.Empty, UpdateState.Cancelled);
+            EngineLog.SetUpdate(0, false, string.Empty);
+        }
+
+        public void Dispose()
+        {
+            if (_main != null)
+            {
+                // The window and its tabs join these static events and never leave them: the
+                // client keeps one window for its life.
+                Detach(typeof(AppData));
+                Detach(typeof(Updater));
+                _main.Hide();
+                _main.Dispose();
+            }
+            App.MainForm = _previous;
+            LocalDB.PasswordCache = _password;
+            _filter.RunFilter();
+            _filter.Disconect();
+        }
+
+        /// <summary>
+        /// The tray's right click offers to stop a running filter and to run a stopped one; without
+        /// a licence both popups change nothing, and the main switch falls back to off.
+        /// </summary>
+        [Fact]
+        public void TrayAndSwitchLeaveTheFilterAsItIsWithoutALicence()
+        {
+            Open(false);
+            Assert.False(AppData.LicenseValid);
+
+            ChangeStatus(() => _filter.RunFilter());
+            Click(MouseButtons.Right);
+            StopFilterFromTray stop = Field<StopFilterFromTray>(_main, "_stopFilterPopup");
+            Assert.True(stop.Visible);
+            Field<RadioButton>(stop, "rb1h").Checked = true;
+            Field<Control>(stop, "tPassword").Text = PASSWORD;
+            Handler(stop, "bStopFilter_Click");
+            Assert.False(stop.Visible);
+            FenceSwitch fsWork = Field<FenceSwitch>(_main, "fsWork");
+            fsWork.SetState(SwitchState.On);
+            Press(Field<Control>(fsWork, "cbOff"));
+            Assert.Equal(SwitchState.Off, fsWork.State);
+            Assert.True(_filter.IsFilterActive());
+            Assert.Equal(0, _filter.GetStopFilterMinutes());
+
+            ChangeStatus(() => _filter.DisableFilter());
+            Click(MouseButtons.Right);
+            RunFilterFromTray run = Field<RunFilterFromTray>(_main, "_runFilterPopup");
+            Assert.True(run.Visible);
+            Assert.False(Field<Control>(run, "bRunFilter").Enabled);
+            Handler(run, "bRunFilter_Click");
+            Assert.False(run.Visible);
+
+            Press(Field<Control>(fsWork, "cbOn"));
+            Assert.Equal(SwitchState.Off, fsWork.State);
+            Assert.False(_filter.IsFilterActive());
+        }
+
+        /// <summary>
+        /// The left click asks the parental password before the window opens: an empty or a wrong
+        /// one keeps it closed.
+        /// </summary>
+        [Fact]
+        public void OpenFromTrayShowsTheWindowOnlyForTheParentalPassword()
+        {
+            Open(false);
+            Click(MouseButtons.Left);
+            OpenFromTray open = Field<OpenFromTray>(_main, "_openPopup");
+            Control password = Field<Control>(open, "tPassword");
+            Control message = Field<Control>(open, "lWrongPassword");
+
+            Handler(open, "bRun_Click");
+            Assert.Equal(Text("S100400"), message.Text);
+            password.Text = "неверно";
+            Handler(open, "bRun_Click");
+            Assert.Equal(Text("S100407"), message.Text);
+            Assert.True(open.Visible);
+            Assert.False(_main.Visible);
+
+            password.Text = PASSWORD;
+            Handler(open, "bRun_Click");
+            Assert.False(open.Visible);
+            Assert.True(_main.Visible);
+        }
+
+        /// <summary>
+        /// Each way to stop reaches the engine as its period, and the run popup tells what is
+        /// left. AppData.StopFilter calls FilterClass.StopFilter only with a licence.
+        /// </summary>
+        [Fact]
+        public void StopPeriodsReachTheEngineAndTheRunPopup()
+        {
+            Open(false);
+            RunFilterFromTray run = Field<RunFilterFromTray>(_main, "_runFilterPopup");
+            StopFilterVariant[] variants = { StopFilterVariant.M30, StopFilterVariant.H1, StopFilterVariant.Shutdown, StopFilterVariant.Stop };
+            int[] minutes = { 30, 60, -1, 0 };
+            string[] texts =
+            {
+                string.Format(Text("S100500"), "30" + Text("S901301")),
+                string.Format(Text("S100500"), "1" + Text("S901300")),
+                Text("S100501"),
+                Text("S100502")
+            };
+            for (int i = 0; i < variants.Length; i++)
+            {
+                _filter.StopFilter(variants[i]);
+                Assert.False(_filter.IsFilterActive());
+                Assert.Equal(minutes[i], _filter.GetStopFilterMinutes());
+                run.Show();
+                Assert.Equal(texts[i], Field<Control>(run, "lDesc").Text);
+                run.Hide();
+            }
+        }
+
+        /// <summary>
+        /// A page the engine blocks brings up the allow popup with its categories; allowing it
+        /// puts the host in the white list for good.
+        /// </summary>
+        [Fact]
+        public void ABlockedPageIsAllowedFromItsPopup()
+        {
+            Open(true);
+            AllowResource popup = Field<AllowResource>(_main, "_allowResourcePopup");
+            using (EventWaitHandle blocked = EventWaitHandle.OpenExisting(AppData.EVENT_ALLOW_RESOURCE))
+            {
+                // The internal ids of two seeded categories: gambling and games.
+                EngineLog.BlockUrl("casino.example.ru", CurrentUser.Sid, new[] { 2, 24 });
+                Pump(() => popup.Visible);
+                Assert.Equal("casino.example.ru", Field<Control>(popup, "lResource").Text);
+                Assert.Equal("— азартные игры и лотереи\r\n— игры", Field<Control>(popup, "lCats").Text);
+                Assert.True(Field<RadioButton>(popup, "rbUnlockForever").Checked);
+
+                Field<Control>(popup, "tPassword").Text = PASSWORD;
+                Handler(popup, "bOK_Click");
+                Assert.False(popup.Visible);
+                // The watcher resets the event once the window finds nothing more to allow.
+                Pump(() => !blocked.WaitOne(0));
+            }
+            HostListItem allowed = White("casino.example.ru");
+            Assert.Equal(DateTime.MinValue, allowed.ToDate);
+        }
+
+        /// <summary>
+        /// Each period of the allow popup keeps the host that long in the white list; the host
+        /// leaves the black list first.
+        /// </summary>
+        [Fact]
+        public void AnAllowedHostIsWhiteForTheChosenPeriod()
+        {
+            Open(false);
+            Guid policyId = _filter.GetDefaultPolicyId();
+            AllowResource popup = Field<AllowResource>(_main, "_allowResourcePopup");
+            string[] periods = { "rbUnlockM30", "rbUnlockH1", "rbUnlockM1" };
+            int[] minutes = { 30, 60, 1 };
+            for (int i = 0; i < periods.Length; i++)
+            {
+                string host = "period" + i + ".example.ru";
+                _filter.AddBlackHost(policyId, host);
+                popup.FillForm(host, new List<CategoryInfo>(), CurrentUser.Sid);
+                popup.Show();
+                Assert.Equal("— " + Text("S900608"), Field<Control>(popup, "lCats").Text);
+                Field<RadioButton>(popup, periods[i]).Checked = true;
+                Field<Control>(popup, "tPassword").Text = PASSWORD;
+                Handler(popup, "bOK_Click");
+
+                HostListItem allowed = White(host);
+                Assert.Equal(minutes[i], Math.Round((allowed.ToDate - allowed.FromDate).TotalMinutes));
+                Assert.DoesNotContain(_filter.GetBlackList(policyId).AllHosts, item => item.Host == host);
+            }
+        }
+
+        /// <summary>
+        /// Messages the server holds for the client come up near the tray one after another once
+        /// AppData loads the client's commands, as its command timer does for a registered client.
+        /// </summary>
+        [Fact]
+        public void ServerMessagesComeUpNearTheTrayOneByOne()
+        {
+            Open(true);
+            using (WebClient client = new WebClient())
+            {
+                foreach (string text in new[] { "Первое", "Второе", "Третье" })
+                {
+                    client.DownloadString(_server.Url("admin/message?cid=*&header=" + Uri.EscapeDataString("Внимание") + "&text=" + Uri.EscapeDataString(text)));
+                }
+            }
+            DataRow serverHost = ((DataSet)typeof(LocalDB).GetField("_db", ALL).GetValue(null)).Tables["Properties"].Select("name = 'ServerHost'")[0];
+            object host = serverHost["value"];
+            serverHost["value"] = "127.0.0.1:" + _server.Port;
+            try
+            {
+                AppData.CheckServerCommands(AppData.GetFilter());
+            }
+            finally
+            {
+                serverHost["value"] = host;
+            }
+
+            // AppData shows the last loaded first.
+            PopupMessageForm popup = Field<PopupMessageForm>(_main, "_popupMessageForm");
+            foreach (string text in new[] { "Третье", "Второе", "Первое" })
+            {
+                Pump(() => popup.Visible);
+                Assert.Equal("Внимание", popup.Header);
+                Assert.Equal(text, popup.Message);
+                Handler(popup, "bClose_Click");
+                Assert.False(popup.Visible);
+            }
+        }
+
+        /// <summary>
+        /// The version link says when there is no update. For one the engine names it asks,
+        /// downloads it showing the progress on the tray, and offers to run it.
+        /// </summary>
+        [Fact]
+        public void TheVersionLinkFindsDownloadsAndOffersAnUpdate()
+        {
+            // Mono posts the callbacks of every WinForms context to the thread that first made
+            // one, maybe another test's ended thread: here the download reports through the
+            // thread pool, and the window's handlers bring it to this thread.
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            Open(true);
+            _main.Show();
+            List<string> asked = new List<string>();
+            List<string> tray = new List<string>();
+            try
+            {
+                using (System.Windows.Forms.Timer answers = Answer(asked, tray, DialogResult.OK, DialogResult.Yes, DialogResult.No))
+                {
+                    Handler(_main, "lUpdate_LinkClicked");
+                    Pump(() => asked.Count == 1);
+                    Assert.Equal(Text("S200515"), asked[0]);
+
+                    string name = "fence-" + Guid.NewGuid().ToString("N") + ".exe";
+                    byte[] content = new byte[200000];
+                    new Random(2).NextBytes(content);
+                    File.WriteAllBytes(Path.Combine(_server.Updates, name), content);
+                    EngineLog.SetUpdate(0x01050000, false, _server.Url("updates/" + name));
+                    Handler(_main, "lUpdate_LinkClicked");
+                    Pump(() => asked.Count == 3 && LocalDB.UpdateState == UpdateState.Cancelled);
+
+                    Assert.Equal(string.Format(Text("S200501"), "1.5.0") + "\r\n\r\n", asked[1]);
+                    Assert.Equal(Text("S200507"), asked[2]);
+                    string progress = Text("S200512");
+                    Assert.StartsWith(progress.Substring(0, progress.IndexOf('{')), tray[2]);
+                    string downloaded = Path.Combine(Path.GetTempPath(), name);
+                    Assert.Equal(content, File.ReadAllBytes(downloaded));
+                    File.Delete(downloaded);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            }
+        }
+
+        /// <summary>
+        /// With the window hidden the update states show on the tray only; a failed download
+        /// forgets the stored update, the same state replayed at the window's showing does not.
+        /// </summary>
+        [Fact]
+        public void AHiddenWindowShowsUpdateStatesOnTheTray()
+        {
+            Open(true);
+            UpdateInfo update = new UpdateInfo(new ClientVersion(0x01060000), false, _server.Url("updates/fence-1.6.0.exe"));
+            LocalDB.SetUpdateInfo(update, UpdateState.Confirmation);
+            CheckUpdateState(update, UpdateState.Confirmation, false);
+            Assert.Contains(string.Format(Text("S200502"), update.Version), Balloons());
+
+            CheckUpdateState(update, UpdateState.DownloadError, true);
+            Assert.Equal(UpdateState.Confirmation, LocalDB.UpdateState);
+            CheckUpdateState(update, UpdateState.DownloadError, false);
+            Assert.Contains(Text("S200505"), Balloons());
+            Assert.Equal(UpdateState.Cancelled, LocalDB.UpdateState);
+            Assert.Equal(ClientVersion.Unknown, LocalDB.CurrentUpdate.Version);
+        }
+
+        private static void StartWatcher(string method, string eventName)
+        {
+            Thread watcher = new Thread(() => typeof(AppData).GetMethod(method, ALL).Invoke(null, null));
+            watcher.IsBackground = true;
+            watcher.Start();
+            EventWaitHandle created;
+            while (!EventWaitHandle.TryOpenExisting(eventName, out created))
+            {
+                Thread.Sleep(10);
+            }
+            created.Dispose();
+        }
+
+        /// <summary>
+        /// Makes the main window as App.Main does; with a handle it joins AppData's and Updater's
+        /// events.
+        /// </summary>
+        private void Open(bool handle)
+        {
+            _main = new Main();
+            App.MainForm = _main;
+            if (handle)
+            {
+                Assert.NotEqual(IntPtr.Zero, _main.Handle);
+            }
+        }
+
+        private void CheckUpdateState(UpdateInfo update, UpdateState state, bool onlyReshown)
+        {
+            typeof(Main).GetMethod("CheckUpdateState", ALL).Invoke(_main, new object[] { update, state, onlyReshown });
+        }
+
+        /// <summary>
+        /// Mono shows a tray balloon as a window of its own, titled with the balloon's text.
+        /// </summary>
+        private static List<string> Balloons()
+        {
+            List<string> texts = new List<string>();
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType().Name == "BalloonWindow")
+                {
+                    texts.Add(form.Text);
+                }
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Answers each message box in turn, noting its text and the tray's text at the time.
+        /// </summary>
+        private System.Windows.Forms.Timer Answer(List<string> asked, List<string> tray, params DialogResult[] answers)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is MessageForm && form.Visible && form.DialogResult == DialogResult.None)
+                    {
+                        asked.Add(Field<Control>(form, "lText").Text);
+                        tray.Add(Field<NotifyIcon>(_main, "ni").Text);
+                        form.DialogResult = answers[asked.Count - 1];
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < TIMEOUT, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private HostListItem White(string host)
+        {
+            return _filter.GetWhiteList(_filter.GetDefaultPolicyId()).AllHosts.Find(item => item.Host == host);
+        }
+
+        private void ChangeStatus(Action change)
+        {
+            using (ManualResetEvent changed = new ManualResetEvent(false))
+            {
+                EventHandler onChanged = (sender, e) => changed.Set();
+                AppData.FilterStatusChanged += onChanged;
+                try
+                {
+                    change();
+                    Assert.True(changed.WaitOne(TIMEOUT), "no status event");
+                }
+                finally
+                {
+                    AppData.FilterStatusChanged -= onChanged;
+                }
+            }
+        }
+
+        private void Click(MouseButtons button)
+        {
+            Handler(_main, "ni_MouseClick", new MouseEventArgs(button, 1, 0, 0, 0));
+        }
+
+        /// <summary>
+        /// A click on a button of a window that is not shown.
+        /// </summary>
+        private static void Press(Control button)
+        {
+            typeof(Control).GetMethod("OnClick", ALL).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static void Handler(object target, string name, EventArgs e = null)
+        {
+            target.GetType().GetMethod(name, ALL).Invoke(target, new object[] { target, e ?? EventArgs.Empty });
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, ALL).GetValue(target);
+        }
+
+        private static string Text(string name)
+        {
+            return _texts.GetString(name);
+        }
+
+        private void Detach(Type type)
+        {
+            foreach (FieldInfo field in type.GetFields(ALL))
+            {
+                Delegate handlers = field.GetValue(null) as Delegate;
+                if (handlers == null)
+                {
+                    continue;
+                }
+                foreach (Delegate handler in handlers.GetInvocationList())
+                {
+                    Control control = handler.Target as Control;
+                    if (control != null && (control == _main || _main.Contains(control)))
+                    {
+                        handlers = Delegate.Remove(handlers, handler);
+                    }
+                }
+                field.SetValue(null, handlers);
+            }
+        }
+
+        /// <summary>
+        /// The stand-in server on a free port, serving update files from a folder of its own.
+        /// </summary>
+        public class Server : IDisposable
+        {
+            public readonly int Port;
+            public readonly string Updates = Path.Combine(TestStore.Root, "updates");
+            private readonly Process _process;
+
+            public Server()
+            {
+                Directory.CreateDirectory(Updates);
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                Port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TrayFilterTests).Assembly.Location), "../../../../../stubs/GateServer/bin/Debug/net48/GateServer.exe"));
+                ProcessStartInfo start = new ProcessStartInfo(exe, Port + " --updates " + Updates);
+                start.UseShellExecute = false;
+                start.RedirectStandardInput = true;
+                start.RedirectStandardOutput = true;
+                _process = Process.Start(start);
+                ManualResetEvent ready = new ManualResetEvent(false);
+                _process.OutputDataReceived += (sender, e) => ready.Set();
+                _process.BeginOutputReadLine();
+                Assert.True(ready.WaitOne(TIMEOUT), "the server did not start");
+            }
+
+            public string Url(string path)
+            {
+                return "http://127.0.0.1:" + Port + "/" + path;
+            }
+
+            public void Dispose()
+            {
+                _process.Kill();
+                _process.WaitForExit();
+                _process.Dispose();
+            }
+        }
+    }
+}
