@@ -61,16 +61,16 @@ namespace Fence.Tests
             }
             finally
             {
-                if (App.MainForm != null)
-                {
-                    App.MainForm.Hide();
-                }
-                Application.DoEvents();
                 Application.ThreadException -= onError;
                 // Nothing pumps this thread's messages after the test: the window and its tabs
-                // leave the static events, so later tests' events don't wait on them.
+                // leave the static events and the screen, so later tests don't wait on them.
                 Detach(typeof(AppData));
                 Detach(typeof(Updater));
+                if (App.MainForm != null)
+                {
+                    App.MainForm.Dispose();
+                    App.MainForm = null;
+                }
             }
             Assert.Empty(errors);
         }

@@ -139,12 +139,17 @@ namespace Fence.Engine.Modules
         }
 
         /// <summary>
-        /// Starts the downloaded installer; the stored update is cleared.
+        /// Starts the downloaded installer; the stored update is cleared, also when its file has
+        /// gone since, so a later check downloads it again.
         /// </summary>
         public static void RunUpdate(UpdateInfo update)
         {
             LocalDB.SetUpdateInfo(UpdateInfo.Empty, UpdateState.Cancelled);
-            Process.Start(GetFilePath(update));
+            string file = GetFilePath(update);
+            if (File.Exists(file))
+            {
+                Process.Start(file);
+            }
         }
 
         /// <summary>
