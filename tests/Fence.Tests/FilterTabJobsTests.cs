@@ -555,7 +555,9 @@ namespace Fence.Tests
 
         private static void ClickFull(FullTimeTable table, DayOfWeek day, int hour)
         {
-            table.Refresh();
+            // The grid's hit areas come from the paint of its inner panel; the table's own Refresh
+            // paints only the table, so the panel is painted here before the click.
+            Get<Control>(table, "pContent").Refresh();
             Point[] cell = Get<Dictionary<Pair, Point[]>>(table, "m_Cells")
                 .Single(c => (int)c.Key.First >= 0 && TimeTableInfo.CurrentCultureDayOfWeek((int)c.Key.First) == day && (int)c.Key.Second == hour).Value;
             Call(table, "pContent_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, (int)cell.Average(p => p.X), (int)cell.Average(p => p.Y), 0));

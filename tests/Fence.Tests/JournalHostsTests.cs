@@ -363,7 +363,9 @@ namespace Fence.Tests
         [Fact]
         public void BlockedSiteIsUnblockedForAPeriod()
         {
-            Guid policy = AppData.SelectedPolicy.Id;
+            // The popup works on the blocked user's policy; the main window opens on it too.
+            Guid policy = AppData.GetFilter().GetCurrentPolicyId();
+            AppData.SelectedPolicy = AppData.Policies.Single(p => p.Id == policy);
             AppData.GetFilter().AddBlackHost(policy, "blocked.example");
             AppData.ClearBlackAndWhiteLists();
             LocalDB.PasswordCache = "secret";

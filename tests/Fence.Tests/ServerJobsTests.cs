@@ -310,6 +310,10 @@ namespace Fence.Tests
             using (GateServerProcess server = new GateServerProcess())
             {
                 LocalDB.PasswordCache = PASSWORD;
+                // The request carries each new policy's settings in its address, which System.Uri
+                // caps at 65519 characters; the policies other tests left count as sent already.
+                LocalDB.SetSynchronizedPolicies(AppData.Policies.Where(p => p.Id != AppData.DefaultPolicy.Id)
+                    .ToDictionary(p => p.Id, p => new Fence.Engine.Entities.SynchPolicy(p).GetHash()));
                 PolicySynchronizer.Synchronize();
                 Assert.NotNull(server.WaitFor(string.Format("Синхронизация {0} (пароль есть): получено профилей {1}", AppData.FilterGuid, AppData.Policies.Count)));
                 Assert.Equal(AppData.DefaultPolicy.Id, LocalDB.SynchronizedDefaultPolicy);
