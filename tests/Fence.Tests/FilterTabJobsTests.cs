@@ -418,7 +418,7 @@ namespace Fence.Tests
         /// </summary>
         private static void Restart(Guid? policy)
         {
-            ForgetDisposed();
+            TestStore.ForgetDisposed();
             AppData.ClearUserPoliciesCache();
             if (policy.HasValue)
             {
@@ -649,7 +649,7 @@ namespace Fence.Tests
                 }
                 finally
                 {
-                    ForgetDisposed();
+                    TestStore.ForgetDisposed();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -658,22 +658,6 @@ namespace Fence.Tests
             if (error != null)
             {
                 throw new Exception(error.Message, error);
-            }
-        }
-
-        private static void ForgetDisposed()
-        {
-            foreach (FieldInfo field in typeof(AppData).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-            {
-                Delegate handlers = (Delegate)field.GetValue(null);
-                foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
-                {
-                    Control control = handler.Target as Control;
-                    if (control != null && control.IsDisposed)
-                    {
-                        field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), handler));
-                    }
-                }
             }
         }
 

@@ -657,7 +657,7 @@ namespace Fence.Tests
                 finally
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-                    ForgetDisposed();
+                    TestStore.ForgetDisposed();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -666,26 +666,6 @@ namespace Fence.Tests
             if (error != null)
             {
                 throw new Exception(error.Message, error);
-            }
-        }
-
-        /// <summary>
-        /// Drops the handlers that disposed controls left on AppData's events: the tabs only
-        /// subscribe, as they live as long as the program.
-        /// </summary>
-        private static void ForgetDisposed()
-        {
-            foreach (FieldInfo field in typeof(AppData).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-            {
-                Delegate handlers = (Delegate)field.GetValue(null);
-                foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
-                {
-                    Control control = handler.Target as Control;
-                    if (control != null && control.IsDisposed)
-                    {
-                        field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), handler));
-                    }
-                }
             }
         }
 
