@@ -111,8 +111,7 @@ namespace Fence
 
                 AppData.Init();
                 AppData.Exit += (s, e) => Exit();
-                // The interface language is the engine's setting chosen on the Settings tab (2 English, 1 Russian).
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppData.GetFilter().Language == 2 ? "en-US" : "ru-RU");
+                UseInterfaceLanguage();
                 if (AppData.GetFilter().IsAppRegistered())
                 {
                     MainForm = new Main();
@@ -197,6 +196,16 @@ namespace Fence
                 MainForm.Dispose();
             }
             Application.Exit();
+        }
+
+        /// <summary>
+        /// The interface language is the engine's setting chosen on the Settings tab (2 English, 1 Russian),
+        /// on this thread and on the threads and workers the client starts.
+        /// </summary>
+        private static void UseInterfaceLanguage()
+        {
+            CultureInfo.DefaultThreadCurrentUICulture = Thread.CurrentThread.CurrentUICulture =
+                new CultureInfo(AppData.GetFilter().Language == 2 ? "en-US" : "ru-RU");
         }
 
         /// <summary>

@@ -5,7 +5,7 @@
 //   - Accounts (RegisterUserWoSetup) start unconfirmed; the confirmation "mail" is a link printed
 //     on the console. Authenticate and ChangePassword check the password; RestorePassword prints
 //     the password "mail".
-//   - Every licence call refuses: GetSetupKey 1, GetLicenses 1, LinkLicense 2, ActivateCard 1,
+//   - Every licence call refuses: GetSetupKey 1 for a wrong account, else 2, GetLicenses 1, LinkLicense 2, ActivateCard 1,
 //     GetLicenseByInstallationID and CheckLicense Code 1 with nothing else.
 //   - GetClientCommands gives the PopupMessages queued for the client id (or for *), once.
 //   - Synchronize keeps the profiles each client id sends and answers result 0 with no profile
@@ -79,6 +79,11 @@ namespace GateServer
                     case "Synchronize":
                         return Synchronize(q["ph"], q["cid"], q["msg"]);
                     case "GetSetupKey":
+                        // A wrong e-mail or password gets 1; a right one is refused as a licence call.
+                        if (!IsPassword(q["login"], q["pwd"]))
+                            return Result(op, 1);
+                        Console.WriteLine("Лицензия: {0} - отказ", op);
+                        return Result(op, 2);
                     case "GetLicenses":
                     case "ActivateCard":
                     case "LinkLicense":

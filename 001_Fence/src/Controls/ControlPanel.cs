@@ -75,8 +75,8 @@ namespace Fence.Controls
 
         private void InitializeComponent()
         {
-            this.bApply = new FenceButton("Применить");
-            this.bCancel = new FenceButton("Отменить");
+            this.bApply = new FenceButton(Properties.Resources.S950000);
+            this.bCancel = new FenceButton(Properties.Resources.S950001);
             base.SuspendLayout();
             this.bApply.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.bApply.Enabled = false;

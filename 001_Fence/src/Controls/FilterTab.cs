@@ -261,7 +261,7 @@ namespace Fence.Controls
             lUsePolicy.OverrideNotVisited.ShortText.Color1 = Color.FromArgb(51, 153, 255);
             lUsePolicy.StateCommon.ShortText.Color1 = Color.FromArgb(51, 153, 255);
             lUsePolicy.StateCommon.ShortText.Font = new Font("Tahoma", 13F, FontStyle.Underline, GraphicsUnit.Pixel);
-            lUsePolicy.Text = "Использовать этот профиль";
+            lUsePolicy.Text = Properties.Resources.S950100;
             lUsePolicy.Visible = false;
             lUsePolicy.LinkClicked += lUsePolicy_LinkClicked;
             // 
@@ -281,14 +281,14 @@ namespace Fence.Controls
             lUncategorized.Name = "lUncategorized";
             lUncategorized.StateCommon.ShortText.Color1 = Color.Black;
             lUncategorized.StateCommon.ShortText.Font = new Font("Tahoma", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            lUncategorized.Text = "Сайты без категории";
+            lUncategorized.Text = Properties.Resources.S950101;
             // 
             // fsUncategorized
             // 
             fsUncategorized.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             fsUncategorized.BackColor = Color.White;
-            fsUncategorized.ButtonOffText = "Разрешить";
-            fsUncategorized.ButtonOnText = "Запретить";
+            fsUncategorized.ButtonOffText = Properties.Resources.S900804;
+            fsUncategorized.ButtonOnText = Properties.Resources.S900805;
             fsUncategorized.ButtonsNames = FenceSwitchButtonNames.AllowDanie;
             fsUncategorized.ButtonsWidth = 100;
             fsUncategorized.Location = new Point(280, 442);
@@ -303,13 +303,13 @@ namespace Fence.Controls
             lDynamicFiltration.Name = "lDynamicFiltration";
             lDynamicFiltration.StateCommon.ShortText.Color1 = Color.Black;
             lDynamicFiltration.StateCommon.ShortText.Font = new Font("Tahoma", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            lDynamicFiltration.Text = "Динамическая фильтрация";
+            lDynamicFiltration.Text = Properties.Resources.S950102;
             // 
             // cbDynamicFiltration
             // 
             cbDynamicFiltration.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             cbDynamicFiltration.DropDownStyle = ComboBoxStyle.DropDownList;
-            cbDynamicFiltration.Items.AddRange(new object[] { "Выключена", "Низкий уровень", "Средний уровень", "Высокий уровень" });
+            cbDynamicFiltration.Items.AddRange(new object[] { Properties.Resources.S950103, Properties.Resources.S950104, Properties.Resources.S950105, Properties.Resources.S950106 });
             cbDynamicFiltration.Location = new Point(280, 482);
             cbDynamicFiltration.Name = "cbDynamicFiltration";
             cbDynamicFiltration.PaletteMode = PaletteMode.Office2007Blue;
@@ -324,7 +324,7 @@ namespace Fence.Controls
             lTimeTable.Name = "lTimeTable";
             lTimeTable.StateCommon.ShortText.Color1 = Color.Black;
             lTimeTable.StateCommon.ShortText.Font = new Font("Tahoma", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            lTimeTable.Text = "Расписание доступа";
+            lTimeTable.Text = Properties.Resources.S950107;
             // 
             // lChangeTimeTable
             // 
@@ -334,7 +334,7 @@ namespace Fence.Controls
             lChangeTimeTable.OverrideNotVisited.ShortText.Color1 = Color.FromArgb(51, 153, 255);
             lChangeTimeTable.StateCommon.ShortText.Color1 = Color.FromArgb(51, 153, 255);
             lChangeTimeTable.StateCommon.ShortText.Font = new Font("Tahoma", 13F, FontStyle.Underline, GraphicsUnit.Pixel);
-            lChangeTimeTable.Text = "Изменить расписание";
+            lChangeTimeTable.Text = Properties.Resources.S950108;
             lChangeTimeTable.LinkClicked += lChangeTimeTable_LinkClicked;
             // 
             // ttt

@@ -292,6 +292,7 @@ namespace Fence.Controls {
                     filterClass.Init();
                     filterClass.ClearJournal();
                     gv.Rows.Clear();
+                    pager.ItemsCount = 0;
                     filterClass.Disconect();
                 } catch (FilterException ex) {
                     GateClient.SendErrorReport(AppData.FilterGuid, ex.Message, App.GetErrorReportMessage(ex), "Отправка отчета без уведомления", AppData.FilterType, AppData.FilterVersion);
@@ -465,6 +466,9 @@ namespace Fence.Controls {
             gv.CurrentCell = null;
             foreach (DataGridViewRow row in gv.Rows) {
                 row.Visible = row.Index >= first && row.Index < first + pager.PageItems;
+            }
+            if (first < gv.RowCount) {
+                gv.FirstDisplayedScrollingRowIndex = first;
             }
         }
 

@@ -43,30 +43,30 @@ namespace Fence.Controls
             List<TimeTablePeriodInfo> periods = AppData.FilterTimeTable.GetPeriods();
             if (periods.Count == 0)
             {
-                this._tip = "Доступ в Сеть без ограничений";
+                this._tip = Properties.Resources.S950200;
             }
             else if (!AppData.FilterTimeTable.IsSimple)
             {
-                this._tip = "Расписание задано по дням недели";
+                this._tip = Properties.Resources.S950201;
             }
             else
             {
                 // Every day has the same periods here, so those of one day are listed.
                 List<TimeTablePeriodInfo> day = periods.FindAll(p => p.Day == periods[0].Day);
                 day.Sort((a, b) => a.StartSecond.CompareTo(b.StartSecond));
-                StringBuilder builder = new StringBuilder("Сеть закрыта: ");
+                StringBuilder builder = new StringBuilder(Properties.Resources.S950202);
                 for (int i = 0; i < day.Count && i < this._maxRecordsCount; i++)
                 {
                     if (i > 0)
                     {
                         builder.Append(", ");
                     }
-                    builder.AppendFormat("с {0} до {1}",
+                    builder.AppendFormat(Properties.Resources.S950203,
                         FormatTime(day[i].StartSecond), FormatTime(day[i].EndSecond));
                 }
                 if (day.Count > this._maxRecordsCount)
                 {
-                    builder.Append(" и др.");
+                    builder.Append(Properties.Resources.S950204);
                 }
                 this._tip = builder.ToString();
             }

@@ -23,7 +23,7 @@ namespace Fence.Pages
 
         public ActivationForm()
         {
-            this.Text = "Активация лицензии";
+            this.Text = Resources.S950400;
             this.ClientSize = new Size(460, 500);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.MaximizeBox = false;
@@ -34,8 +34,8 @@ namespace Fence.Pages
             this.lStatus.Size = new Size(430, 40);
             this.lStatus.Font = new Font("Tahoma", 9f);
             this.lStatus.Text = AppData.LicenseValid
-                ? string.Format(AppData.TrialVersion ? "Пробный период: осталось дней: {0}." : "Лицензия действует, осталось дней: {0}.", AppData.RestWorkDays)
-                : "Лицензия не активирована.";
+                ? string.Format(AppData.TrialVersion ? Resources.S950401 : Resources.S950402, AppData.RestWorkDays)
+                : Resources.S950403;
 
             this.lbLicenses = new ListBox();
             this.lbLicenses.Location = new Point(15, 55);
@@ -43,10 +43,10 @@ namespace Fence.Pages
             this.lbLicenses.Format += delegate(object sender, ListControlConvertEventArgs e)
             {
                 License license = (License)e.ListItem;
-                e.Value = string.Format("№ {0}: дней {1}, свободных мест {2} из {3}", license.Id, license.WorkDays, license.SlotsLeft, license.SlotsCount);
+                e.Value = string.Format(Resources.S950404, license.Id, license.WorkDays, license.SlotsLeft, license.SlotsCount);
             };
 
-            this.bLink = new FenceButton("Привязать лицензию");
+            this.bLink = new FenceButton(Resources.S950405);
             this.bLink.Location = new Point(285, 150);
             this.bLink.Size = new Size(160, 30);
             this.bLink.Click += new EventHandler(this.bLink_Click);
@@ -70,7 +70,7 @@ namespace Fence.Pages
             }
             else
             {
-                this.lStatus.Text += " Список лицензий учётной записи получить не удалось.";
+                this.lStatus.Text += Resources.S950406;
             }
             this.bLink.Enabled = this.lbLicenses.Items.Count > 0;
         }
@@ -90,16 +90,16 @@ namespace Fence.Pages
                     this.Close();
                     break;
                 case SetLicenseResult.NoLicense:
-                    MessageForm.Show("Лицензия не найдена.", Resources.S600100, MessageFormIcon.Error);
+                    MessageForm.Show(Resources.S950407, Resources.S600100, MessageFormIcon.Error);
                     break;
                 case SetLicenseResult.WrongGuid:
                     MessageForm.Show(Resources.S600104, Resources.S600100, MessageFormIcon.Error);
                     break;
                 case SetLicenseResult.LicenseExpired:
-                    MessageForm.Show("Срок действия лицензии истёк.", Resources.S600100, MessageFormIcon.Error);
+                    MessageForm.Show(Resources.S950408, Resources.S600100, MessageFormIcon.Error);
                     break;
                 case SetLicenseResult.NoSlots:
-                    MessageForm.Show("В лицензии нет свободных мест.", Resources.S600100, MessageFormIcon.Error);
+                    MessageForm.Show(Resources.S950409, Resources.S600100, MessageFormIcon.Error);
                     break;
                 case SetLicenseResult.NetworkError:
                     MessageForm.Show(Resources.S600109, Resources.S600100, MessageFormIcon.Error);

@@ -20,7 +20,7 @@ namespace Fence.Pages
 
         public ConfirmationForm()
         {
-            this.Text = "Подтверждение регистрации";
+            this.Text = Resources.S950500;
             this.ClientSize = new Size(420, 150);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.MaximizeBox = false;
@@ -31,12 +31,12 @@ namespace Fence.Pages
             this.lText.Size = new Size(390, 80);
             this.lText.Font = new Font("Tahoma", 9f);
 
-            this.bCheck = new FenceButton("Проверить");
+            this.bCheck = new FenceButton(Resources.S950501);
             this.bCheck.Location = new Point(190, 105);
             this.bCheck.Size = new Size(110, 30);
             this.bCheck.Click += new EventHandler(this.bCheck_Click);
 
-            this.bCancel = new FenceButton("Отмена", DialogResult.Cancel);
+            this.bCancel = new FenceButton(Resources.S950502, DialogResult.Cancel);
             this.bCancel.Location = new Point(305, 105);
             this.bCancel.Size = new Size(100, 30);
 
@@ -59,7 +59,7 @@ namespace Fence.Pages
             set
             {
                 this._email = value;
-                this.lText.Text = string.Format("На адрес {0} отправлено письмо. Перейдите по ссылке из письма, затем нажмите «Проверить».", value);
+                this.lText.Text = string.Format(Resources.S950503, value);
             }
         }
 
@@ -76,10 +76,10 @@ namespace Fence.Pages
                     this.DialogResult = DialogResult.OK;
                     break;
                 case CheckAccountValidationResult.NotConfirmed:
-                    MessageForm.Show("Адрес ещё не подтверждён. Перейдите по ссылке из письма.", Resources.S200001, MessageFormIcon.Warning);
+                    MessageForm.Show(Resources.S950504, Resources.S200001, MessageFormIcon.Warning);
                     break;
                 case CheckAccountValidationResult.NotExists:
-                    MessageForm.Show("Учётная запись с этим адресом не найдена.", Resources.S200000, MessageFormIcon.Error);
+                    MessageForm.Show(Resources.S950505, Resources.S200000, MessageFormIcon.Error);
                     break;
                 case CheckAccountValidationResult.NetworkError:
                     MessageForm.Show(Resources.S700106, Resources.S200000, MessageFormIcon.Error, MessageFormButtons.OK, Resources.S100311);

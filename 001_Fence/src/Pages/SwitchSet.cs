@@ -175,7 +175,7 @@ namespace Fence.Pages
                 SwitchItemInfo kid = (SwitchItemInfo)row.Tag;
                 if (_isEditMode && kid.IsEditable)
                 {
-                    KryptonLinkLabel lRename = CreateLink(IsGroupList ? "Переименовать" : "Изменить", kid);
+                    KryptonLinkLabel lRename = CreateLink(IsGroupList ? Resources.S950600 : Resources.S950601, kid);
                     lRename.LinkClicked += lRename_LinkClicked;
                     lRename.Location = new Point(rowWidth, top + (row.Height - lRename.Height) / 2);
                     pItems.Controls.Add(lRename);
@@ -296,7 +296,7 @@ namespace Fence.Pages
                 _editedExtension = kid;
                 tExtension.Text = kid.Title;
                 tExtDescription.Text = kid.Description;
-                bSaveExtension.Text = "Сохранить";
+                bSaveExtension.Text = Resources.S600005;
                 tExtension.Focus();
             }
         }
@@ -310,7 +310,7 @@ namespace Fence.Pages
             }
 
             SwitchItemInfo kid = (SwitchItemInfo)((Control)sender).Tag;
-            DialogResult answer = MessageForm.Show(string.Format("Удалить «{0}»?", kid.Title), Resources.S200006,
+            DialogResult answer = MessageForm.Show(string.Format(Resources.S950602, kid.Title), Resources.S200006,
                 MessageFormIcon.Question, MessageFormButtons.YesNo);
             TakeBackFocus();
             if (answer != DialogResult.Yes)
@@ -349,7 +349,7 @@ namespace Fence.Pages
             // As in SwitchEditor, a name of only spaces is refused too.
             if (string.IsNullOrEmpty(tExtension.Text.Trim()))
             {
-                MessageForm.Show("Введите расширение файла.", _item.Title, MessageFormIcon.Warning);
+                MessageForm.Show(Resources.S950603, _item.Title, MessageFormIcon.Warning);
                 TakeBackFocus();
                 return;
             }
@@ -381,7 +381,7 @@ namespace Fence.Pages
             _editedExtension = null;
             tExtension.Text = string.Empty;
             tExtDescription.Text = string.Empty;
-            bSaveExtension.Text = "Добавить";
+            bSaveExtension.Text = Resources.S950604;
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace Fence.Pages
             tExtension = new KryptonTextBox();
             lExtDescription = new KryptonLabel();
             tExtDescription = new KryptonTextBox();
-            bSaveExtension = new FenceButton("Добавить");
+            bSaveExtension = new FenceButton(Resources.S950604);
             bClose = new FenceButton(Resources.S900609, DialogResult.OK);
             this.SuspendLayout();
             // lTitle
@@ -435,14 +435,14 @@ namespace Fence.Pages
             lAddGroup.StateCommon.ShortText.Color1 = Color.FromArgb(51, 153, 255);
             lAddGroup.StateCommon.ShortText.Font = new Font("Tahoma", 13F, FontStyle.Underline, GraphicsUnit.Pixel);
             lAddGroup.OverrideNotVisited.ShortText.Color1 = Color.FromArgb(51, 153, 255);
-            lAddGroup.Text = "Добавить группу";
+            lAddGroup.Text = Resources.S950605;
             lAddGroup.Visible = _isEditMode && IsGroupList;
             lAddGroup.LinkClicked += lAddGroup_LinkClicked;
             // lExtension
             lExtension.Name = "lExtension";
             lExtension.StateCommon.ShortText.Color1 = Color.Black;
             lExtension.StateCommon.ShortText.Font = new Font("Tahoma", 13F, FontStyle.Regular, GraphicsUnit.Pixel);
-            lExtension.Text = "Расширение:";
+            lExtension.Text = Resources.S950606;
             // tExtension
             tExtension.Name = "tExtension";
             tExtension.Size = new Size(90, 22);
@@ -451,7 +451,7 @@ namespace Fence.Pages
             lExtDescription.Name = "lExtDescription";
             lExtDescription.StateCommon.ShortText.Color1 = Color.Black;
             lExtDescription.StateCommon.ShortText.Font = new Font("Tahoma", 13F, FontStyle.Regular, GraphicsUnit.Pixel);
-            lExtDescription.Text = "Описание:";
+            lExtDescription.Text = Resources.S950607;
             // tExtDescription
             tExtDescription.Name = "tExtDescription";
             tExtDescription.Size = new Size(200, 22);

@@ -2567,5 +2567,341 @@ namespace Fence.Properties
                 return ResourceManager.GetString("S904004", resourceCulture);
             }
         }
+
+        internal static string S950000
+        {
+            get
+            {
+                return ResourceManager.GetString("S950000", resourceCulture);
+            }
+        }
+
+        internal static string S950001
+        {
+            get
+            {
+                return ResourceManager.GetString("S950001", resourceCulture);
+            }
+        }
+
+        internal static string S950100
+        {
+            get
+            {
+                return ResourceManager.GetString("S950100", resourceCulture);
+            }
+        }
+
+        internal static string S950101
+        {
+            get
+            {
+                return ResourceManager.GetString("S950101", resourceCulture);
+            }
+        }
+
+        internal static string S950102
+        {
+            get
+            {
+                return ResourceManager.GetString("S950102", resourceCulture);
+            }
+        }
+
+        internal static string S950103
+        {
+            get
+            {
+                return ResourceManager.GetString("S950103", resourceCulture);
+            }
+        }
+
+        internal static string S950104
+        {
+            get
+            {
+                return ResourceManager.GetString("S950104", resourceCulture);
+            }
+        }
+
+        internal static string S950105
+        {
+            get
+            {
+                return ResourceManager.GetString("S950105", resourceCulture);
+            }
+        }
+
+        internal static string S950106
+        {
+            get
+            {
+                return ResourceManager.GetString("S950106", resourceCulture);
+            }
+        }
+
+        internal static string S950107
+        {
+            get
+            {
+                return ResourceManager.GetString("S950107", resourceCulture);
+            }
+        }
+
+        internal static string S950108
+        {
+            get
+            {
+                return ResourceManager.GetString("S950108", resourceCulture);
+            }
+        }
+
+        internal static string S950200
+        {
+            get
+            {
+                return ResourceManager.GetString("S950200", resourceCulture);
+            }
+        }
+
+        internal static string S950201
+        {
+            get
+            {
+                return ResourceManager.GetString("S950201", resourceCulture);
+            }
+        }
+
+        internal static string S950202
+        {
+            get
+            {
+                return ResourceManager.GetString("S950202", resourceCulture);
+            }
+        }
+
+        internal static string S950203
+        {
+            get
+            {
+                return ResourceManager.GetString("S950203", resourceCulture);
+            }
+        }
+
+        internal static string S950204
+        {
+            get
+            {
+                return ResourceManager.GetString("S950204", resourceCulture);
+            }
+        }
+
+        internal static string S950300
+        {
+            get
+            {
+                return ResourceManager.GetString("S950300", resourceCulture);
+            }
+        }
+
+        internal static string S950301
+        {
+            get
+            {
+                return ResourceManager.GetString("S950301", resourceCulture);
+            }
+        }
+
+        internal static string S950400
+        {
+            get
+            {
+                return ResourceManager.GetString("S950400", resourceCulture);
+            }
+        }
+
+        internal static string S950401
+        {
+            get
+            {
+                return ResourceManager.GetString("S950401", resourceCulture);
+            }
+        }
+
+        internal static string S950402
+        {
+            get
+            {
+                return ResourceManager.GetString("S950402", resourceCulture);
+            }
+        }
+
+        internal static string S950403
+        {
+            get
+            {
+                return ResourceManager.GetString("S950403", resourceCulture);
+            }
+        }
+
+        internal static string S950404
+        {
+            get
+            {
+                return ResourceManager.GetString("S950404", resourceCulture);
+            }
+        }
+
+        internal static string S950405
+        {
+            get
+            {
+                return ResourceManager.GetString("S950405", resourceCulture);
+            }
+        }
+
+        internal static string S950406
+        {
+            get
+            {
+                return ResourceManager.GetString("S950406", resourceCulture);
+            }
+        }
+
+        internal static string S950407
+        {
+            get
+            {
+                return ResourceManager.GetString("S950407", resourceCulture);
+            }
+        }
+
+        internal static string S950408
+        {
+            get
+            {
+                return ResourceManager.GetString("S950408", resourceCulture);
+            }
+        }
+
+        internal static string S950409
+        {
+            get
+            {
+                return ResourceManager.GetString("S950409", resourceCulture);
+            }
+        }
+
+        internal static string S950500
+        {
+            get
+            {
+                return ResourceManager.GetString("S950500", resourceCulture);
+            }
+        }
+
+        internal static string S950501
+        {
+            get
+            {
+                return ResourceManager.GetString("S950501", resourceCulture);
+            }
+        }
+
+        internal static string S950502
+        {
+            get
+            {
+                return ResourceManager.GetString("S950502", resourceCulture);
+            }
+        }
+
+        internal static string S950503
+        {
+            get
+            {
+                return ResourceManager.GetString("S950503", resourceCulture);
+            }
+        }
+
+        internal static string S950504
+        {
+            get
+            {
+                return ResourceManager.GetString("S950504", resourceCulture);
+            }
+        }
+
+        internal static string S950505
+        {
+            get
+            {
+                return ResourceManager.GetString("S950505", resourceCulture);
+            }
+        }
+
+        internal static string S950600
+        {
+            get
+            {
+                return ResourceManager.GetString("S950600", resourceCulture);
+            }
+        }
+
+        internal static string S950601
+        {
+            get
+            {
+                return ResourceManager.GetString("S950601", resourceCulture);
+            }
+        }
+
+        internal static string S950602
+        {
+            get
+            {
+                return ResourceManager.GetString("S950602", resourceCulture);
+            }
+        }
+
+        internal static string S950603
+        {
+            get
+            {
+                return ResourceManager.GetString("S950603", resourceCulture);
+            }
+        }
+
+        internal static string S950604
+        {
+            get
+            {
+                return ResourceManager.GetString("S950604", resourceCulture);
+            }
+        }
+
+        internal static string S950605
+        {
+            get
+            {
+                return ResourceManager.GetString("S950605", resourceCulture);
+            }
+        }
+
+        internal static string S950606
+        {
+            get
+            {
+                return ResourceManager.GetString("S950606", resourceCulture);
+            }
+        }
+
+        internal static string S950607
+        {
+            get
+            {
+                return ResourceManager.GetString("S950607", resourceCulture);
+            }
+        }
     }
 }

@@ -23,11 +23,12 @@ namespace Fence.Engine.Entities
         /// </summary>
         public const int UNCATEGORIZED_ID = -3;
 
-        private static readonly CategoryInfo[] _specialCategories = new CategoryInfo[]
+        // Built on each read, so that the names follow the interface language.
+        private static CategoryInfo[] _specialCategories => new CategoryInfo[]
         {
-            new CategoryInfo(BLACK_LIST_ID, BLACK_LIST_ID, "Чёрный список"),
-            new CategoryInfo(TIME_TABLE_ID, TIME_TABLE_ID, "Расписание"),
-            new CategoryInfo(UNCATEGORIZED_ID, UNCATEGORIZED_ID, "Без категории")
+            new CategoryInfo(BLACK_LIST_ID, BLACK_LIST_ID, Properties.Resources.S950300),
+            new CategoryInfo(TIME_TABLE_ID, TIME_TABLE_ID, Properties.Resources.S950301),
+            new CategoryInfo(UNCATEGORIZED_ID, UNCATEGORIZED_ID, Properties.Resources.S900607)
         };
 
         private int _id;

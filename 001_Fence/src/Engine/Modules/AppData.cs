@@ -1919,11 +1919,13 @@ namespace Fence.Engine.Modules
             if (IsControlledProcessesListChanged)
             {
                 Filter.PutProcesses(SelectedPolicy.Id, SelectedPolicy.Processes.ToArray());
+                _isControlledProcessesListChanged = false;
             }
 
             if (IsControlledDevicesListChanged)
             {
                 Filter.PutDevices(SelectedPolicy.Id, SelectedPolicy.Devices.ToArray());
+                _isControlledDevicesListChanged = false;
             }
 
             if (_isOffModeChanged)
@@ -2262,6 +2264,15 @@ namespace Fence.Engine.Modules
 
                 _isOffTimeChanged = false;
                 _offTime = null;
+
+                // Program and folder edits are made in the policy's own lists, so those are read again.
+                if (_isControlledProcessesListChanged || _isControlledDevicesListChanged)
+                {
+                    SelectedPolicy.Processes = Filter.GetProcesses(SelectedPolicy.Id);
+                    SelectedPolicy.Devices = Filter.GetDevices(SelectedPolicy.Id);
+                    _isControlledProcessesListChanged = false;
+                    _isControlledDevicesListChanged = false;
+                }
             }
             SelectedPolicyChanged = false;
 
