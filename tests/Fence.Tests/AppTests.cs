@@ -1,10 +1,10 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Fence.Engine.Modules;
 using Fence.Pages;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -32,9 +32,7 @@ namespace Fence.Tests
         [Fact]
         public void RemovePasswordSignalsOkOnlyForTheRightPassword()
         {
-            TestStore.UseLocalDb();
-            AppData.GetFilter().Init();
-            AppData.InitEventSenders();
+            UseClient();
             LocalDB.PasswordCache = "секрет";
             using (EventWaitHandle ok = new EventWaitHandle(false, EventResetMode.ManualReset, RemovePassword.EVENT_OK))
             {
@@ -50,9 +48,8 @@ namespace Fence.Tests
         {
             using (RemovePassword form = new RemovePassword())
             {
-                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                ((Control)typeof(RemovePassword).GetField("tPassword", flags).GetValue(form)).Text = password;
-                typeof(RemovePassword).GetMethod("bOK_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+                Get<Control>(form, "tPassword").Text = password;
+                Call(form, "bOK_Click", form, EventArgs.Empty);
             }
         }
     }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using Pair = System.Web.UI.Pair;
 using System.Windows.Forms;
 using Fence.Controls;
@@ -11,6 +9,7 @@ using Fence.Engine.Entities;
 using Fence.Engine.Modules;
 using Fence.Pages;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -22,13 +21,9 @@ namespace Fence.Tests
     /// </summary>
     public class FilterTabJobsTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-
         static FilterTabJobsTests()
         {
-            TestStore.UseLocalDb();
-            AppData.GetFilter().Init();
-            AppData.InitEventSenders();
+            UseClient();
         }
 
         [Fact]
@@ -418,7 +413,7 @@ namespace Fence.Tests
         /// </summary>
         private static void Restart(Guid? policy)
         {
-            TestStore.ForgetDisposed();
+            Detach(control => control.IsDisposed);
             AppData.ClearUserPoliciesCache();
             if (policy.HasValue)
             {
@@ -478,18 +473,6 @@ namespace Fence.Tests
             mine.ForEach(id => manager.RemoveGroup(id));
         }
 
-        private static T NewTab<T>() where T : Control, new()
-        {
-            T tab = new T();
-            Form form = new Form();
-            form.ClientSize = tab.Size;
-            form.Controls.Add(tab);
-            tab.Disposed += (s, e) => form.Dispose();
-            form.Show();
-            Application.DoEvents();
-            return tab;
-        }
-
         private static SwitchItem Row(FilterTab tab, SwitchItemInfo root)
         {
             return Get<List<SwitchItem>>(tab, "_rows").Single(row => row.Tag == root);
@@ -528,11 +511,6 @@ namespace Fence.Tests
         {
             Get<Control>(set, "tExtension").Text = extension;
             return Answer(DialogResult.OK, () => Call(set, "bSaveExtension_Click", null, EventArgs.Empty));
-        }
-
-        private static void Apply(Control tab)
-        {
-            Call(Get<ControlPanel>(tab, "uControl"), "bApply_Click", null, EventArgs.Empty);
         }
 
         private static void Pick(Control tab, Guid policy)
@@ -605,91 +583,6 @@ namespace Fence.Tests
                 throw new Exception(error.Message, error);
             }
             Assert.True(seen, typeof(T).Name + " was not shown");
-        }
-
-        /// <summary>
-        /// Runs the action and answers every message form it opens; returns their texts.
-        /// </summary>
-        private static List<string> Answer(DialogResult answer, Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (MessageForm form in Application.OpenForms.OfType<MessageForm>().Where(f => f.Visible).ToList())
-                    {
-                        texts.Add(Get<string>(form, "_message"));
-                        form.DialogResult = answer;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        /// <summary>
-        /// Runs the body on an STA thread of its own and rethrows what it threw; the handlers
-        /// that its disposed controls left on AppData's events are dropped afterwards.
-        /// </summary>
-        private static void OnUi(Action body)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    TestStore.ForgetDisposed();
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception(error.Message, error);
-            }
-        }
-
-        private static T Get<T>(object target, string field)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, Flags | BindingFlags.Public);
-                if (info != null)
-                {
-                    return (T)info.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, field);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, Flags | BindingFlags.Public, null, args.Select(a => a == null ? typeof(object) : a.GetType()).ToArray(), null).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                throw;
-            }
-        }
-
-        private static string Text(string name)
-        {
-            return (string)typeof(App).Assembly.GetType("Fence.Properties.Resources").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         }
 
         #endregion Helpers

@@ -9,35 +9,39 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Fence.Engine.Modules;
+using Xunit;
 
 namespace Fence.Tests
 {
     /// <summary>
-    /// The GateServer stand-in on a free port, started for one test, with the client's ServerHost
-    /// pointed at it while it runs; keeps the lines the server prints.
+    /// The GateServer stand-in on a free port, serving the files of Updates, with the client's
+    /// ServerHost pointed at it while it runs unless told not to; keeps the lines the server prints.
     /// </summary>
-    public sealed class GateServerProcess : IDisposable
+    public class GateServerProcess : IDisposable
     {
         private const int TIMEOUT = 10000;
 
         private readonly Process _process;
         private readonly List<string> _lines = new List<string>();
-        private readonly DataRow _serverHost;
-        private readonly object _oldServerHost;
+        private DataRow _serverHost;
+        private object _oldServerHost;
 
-        public GateServerProcess()
+        public GateServerProcess(bool serverHost = true)
         {
             TestStore.UseLocalDb();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            Updates = Path.Combine(TestStore.Root, "updates");
+            Directory.CreateDirectory(Updates);
 
             string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(GateServerProcess).Assembly.Location),
                 "..", "..", "..", "..", "..", "stubs", "GateServer", "bin", "Debug", "net48", "GateServer.exe"));
+            string arguments = Port + " --updates \"" + Updates + "\"";
             ProcessStartInfo info = Type.GetType("Mono.Runtime") != null
-                ? new ProcessStartInfo("mono", "\"" + exe + "\" " + Port)
-                : new ProcessStartInfo(exe, Port.ToString());
+                ? new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
+                : new ProcessStartInfo(exe, arguments);
             info.UseShellExecute = false;
             info.RedirectStandardInput = true;
             info.RedirectStandardOutput = true;
@@ -55,15 +59,44 @@ namespace Fence.Tests
                 }
             };
             _process.BeginOutputReadLine();
-            WaitFor("Сервер: http://127.0.0.1:" + Port);
+            Assert.True(WaitFor("Сервер: http://127.0.0.1:" + Port) != null, "the server did not start");
+            if (serverHost)
+            {
+                PointServerHost();
+            }
+        }
 
+        public int Port { get; private set; }
+
+        /// <summary>
+        /// The folder whose files the server hands out under updates/.
+        /// </summary>
+        public string Updates { get; private set; }
+
+        public string Url(string path)
+        {
+            return "http://127.0.0.1:" + Port + "/" + path;
+        }
+
+        /// <summary>
+        /// Points the client's ServerHost at this server until RestoreServerHost or Dispose.
+        /// </summary>
+        public void PointServerHost()
+        {
             DataSet db = (DataSet)typeof(LocalDB).GetField("_db", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             _serverHost = db.Tables["Properties"].Select("name = 'ServerHost'")[0];
             _oldServerHost = _serverHost["value"];
             _serverHost["value"] = "127.0.0.1:" + Port;
         }
 
-        public int Port { get; private set; }
+        public void RestoreServerHost()
+        {
+            if (_serverHost != null)
+            {
+                _serverHost["value"] = _oldServerHost;
+                _serverHost = null;
+            }
+        }
 
         /// <summary>
         /// The first line printed so far, or within the timeout, that contains the text; null
@@ -103,7 +136,7 @@ namespace Fence.Tests
         {
             Stop();
             _process.Dispose();
-            _serverHost["value"] = _oldServerHost;
+            RestoreServerHost();
         }
     }
 }

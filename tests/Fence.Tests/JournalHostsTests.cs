@@ -14,6 +14,7 @@ using Fence.Engine.Modules;
 using Fence.Pages;
 using FilteringCLI;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -28,9 +29,7 @@ namespace Fence.Tests
 
         static JournalHostsTests()
         {
-            TestStore.UseLocalDb();
-            AppData.GetFilter().Init();
-            AppData.InitEventSenders();
+            UseClient();
         }
 
         [Fact]
@@ -104,6 +103,33 @@ namespace Fence.Tests
                     Period(tab, JournalPeriods.Today);
                     Assert.Single(Visible(tab));
                     Assert.False(Get<Control>(tab, "pager").Visible);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Page 1 after a sort on page 2 starts at its first row, wherever the grid was scrolled;
+        /// clearing the journal takes the pager away with the rows.
+        /// </summary>
+        [Fact]
+        public void PageOneAfterASortStartsAtItsFirstRowAndClearingHidesThePager()
+        {
+            NewLog(Enumerable.Range(1, 230).Select(i => DateTime.Today.AddSeconds(i)).ToArray());
+            OnUi(() =>
+            {
+                using (JournalTab tab = NewJournal())
+                {
+                    DataGridView grid = Get<DataGridView>(tab, "gv");
+                    Pager pager = Get<Pager>(tab, "pager");
+                    Call(pager, "OnPageChanged", Get<Control>(pager, "b2"), EventArgs.Empty);
+                    grid.FirstDisplayedScrollingRowIndex = 199;
+                    grid.Sort(grid.Columns[2], ListSortDirection.Ascending);
+                    Call(pager, "OnPageChanged", Get<Control>(pager, "b1"), EventArgs.Empty);
+                    Assert.Equal(0, grid.FirstDisplayedScrollingRowIndex);
+                    Assert.Equal(DateTime.Today.AddSeconds(1), grid.Rows[0].Cells[2].Value);
+
+                    Answer(DialogResult.Yes, () => Call(tab, "bClear_Click", null, EventArgs.Empty));
+                    Assert.False(pager.Visible);
                 }
             });
         }
@@ -482,12 +508,7 @@ namespace Fence.Tests
         /// </summary>
         private static JournalTab NewJournal()
         {
-            JournalTab tab = new JournalTab();
-            Form form = new Form();
-            form.ClientSize = tab.Size;
-            form.Controls.Add(tab);
-            tab.Disposed += (s, e) => form.Dispose();
-            form.Show();
+            JournalTab tab = NewTab<JournalTab>();
             Wait(tab);
             return tab;
         }
@@ -548,37 +569,6 @@ namespace Fence.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers every message form it opens; returns their texts.
-        /// </summary>
-        private static List<string> Answer(DialogResult answer, Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (form is MessageForm)
-                        {
-                            texts.Add((string)typeof(MessageForm).GetField("_message", Flags).GetValue(form));
-                            form.DialogResult = answer;
-                        }
-                        else if (form.GetType().Name.Contains("MessageBox"))
-                        {
-                            texts.AddRange(form.GetType().GetFields(Flags).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)).Where(t => t != null && t != form.Text));
-                            form.DialogResult = answer;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        /// <summary>
         /// Runs the action and fills the file dialog it opens with the path, or cancels it when
         /// the path is null. Mono's dialog lists its folder on a thread of its own that fails if
         /// the dialog closes first, so it is answered once that thread has ended.
@@ -634,14 +624,12 @@ namespace Fence.Tests
         }
 
         /// <summary>
-        /// Runs the body on an STA thread of its own and rethrows what it threw. Mono's WinForms
-        /// context posts to the thread that first used it, so this thread has a queue of its own
-        /// that Wait runs.
+        /// TestHelpers.OnUi with a queue of the thread's own that Wait runs: Mono's WinForms
+        /// context posts to the thread that first used it.
         /// </summary>
         private static void OnUi(Action body)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            TestHelpers.OnUi(() =>
             {
                 bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
                 WindowsFormsSynchronizationContext.AutoInstall = false;
@@ -650,23 +638,11 @@ namespace Fence.Tests
                 {
                     body();
                 }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
                 finally
                 {
                     WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-                    TestStore.ForgetDisposed();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception(error.Message, error);
-            }
         }
 
         private sealed class QueueContext : SynchronizationContext
@@ -697,30 +673,6 @@ namespace Fence.Tests
                     post();
                 }
             }
-        }
-
-        private static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, Flags).GetValue(target);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, Flags).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                throw;
-            }
-        }
-
-        private static string Text(string name, params object[] args)
-        {
-            string text = (string)typeof(App).Assembly.GetType("Fence.Properties.Resources").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            return string.Format(text, args);
         }
     }
 }

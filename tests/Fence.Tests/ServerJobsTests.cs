@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Fence.Controls;
@@ -10,6 +9,7 @@ using Fence.Engine;
 using Fence.Engine.Modules;
 using Fence.Pages;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -20,14 +20,11 @@ namespace Fence.Tests
     /// </summary>
     public class ServerJobsTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
         private const string PASSWORD = "secret1";
 
         static ServerJobsTests()
         {
-            TestStore.UseLocalDb();
-            AppData.GetFilter().Init();
-            AppData.InitEventSenders();
+            UseClient();
             // The two watchers AppData.Init starts for these jobs.
             Watch("WatchForEvents");
             Watch("WatchPopupMessages");
@@ -38,14 +35,13 @@ namespace Fence.Tests
         {
             using (GateServerProcess server = new GateServerProcess())
             {
-                string nick = Nick();
-                Assert.Equal(RegistrationResult.Done, GateClient.RegisterUser(nick, "Ivan", "Petrov", nick + "@example.ru", PASSWORD));
+                string nick = RegisterNick();
                 OnUi(() =>
                 {
                     using (ConfirmationForm form = new ConfirmationForm())
                     {
                         form.Email = nick + "@example.ru";
-                        Assert.Equal(new[] { "Адрес ещё не подтверждён. Перейдите по ссылке из письма." }, Answer(() => Call(form, "bCheck_Click", null, EventArgs.Empty)));
+                        Assert.Equal(new[] { "Адрес ещё не подтверждён. Перейдите по ссылке из письма." }, Answer(DialogResult.OK, () => Call(form, "bCheck_Click", null, EventArgs.Empty)));
                         new WebClient().DownloadString(server.WaitFor("подтвердите адрес по ссылке").Split(' ').Last());
                         Call(form, "bCheck_Click", null, EventArgs.Empty);
                         Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -61,7 +57,9 @@ namespace Fence.Tests
                     }
                 });
                 string licence;
-                Assert.Equal(GetLicenseResult.WrongAccount, GateClient.GetSetupKey(nick + "@example.ru", PASSWORD, "pc", AppData.FilterType, AppData.FilterVersion, out licence));
+                // Signing in to the account: a wrong password is refused as such, the right one as a licence call.
+                Assert.Equal(GetLicenseResult.WrongAccount, GateClient.GetSetupKey(nick + "@example.ru", "wrong1", "pc", AppData.FilterType, AppData.FilterVersion, out licence));
+                Assert.Equal(GetLicenseResult.Error, GateClient.GetSetupKey(nick + "@example.ru", PASSWORD, "pc", AppData.FilterType, AppData.FilterVersion, out licence));
             }
         }
 
@@ -99,7 +97,7 @@ namespace Fence.Tests
                     using (OpenFromTray popup = new OpenFromTray())
                     {
                         Get<Control>(popup, "tPassword").Text = PASSWORD;
-                        Assert.Equal(new[] { Text("S700106") }, Answer(() => Call(popup, "bRun_Click", null, EventArgs.Empty)));
+                        Assert.Equal(new[] { Text("S700106") }, Answer(DialogResult.OK, () => Call(popup, "bRun_Click", null, EventArgs.Empty)));
                     }
                 });
                 Assert.Null(LocalDB.PasswordCache);
@@ -117,7 +115,7 @@ namespace Fence.Tests
                 {
                     using (RestorePassword page = new RestorePassword())
                     {
-                        Assert.Equal(new[] { Text("S100402", email) }, Answer(() => Call(page, "bApply_Click", null, EventArgs.Empty)));
+                        Assert.Equal(new[] { Text("S100402", email) }, Answer(DialogResult.OK, () => Call(page, "bApply_Click", null, EventArgs.Empty)));
                     }
                     Assert.Null(LocalDB.PasswordCache);
                     using (ChangePassword page = new ChangePassword())
@@ -127,7 +125,7 @@ namespace Fence.Tests
                         Call(page, "bApply_Click", null, EventArgs.Empty);
                         Assert.Equal(Text("S100001"), Get<Control>(page, "lWrongOldPassword").Text);
                         Get<Control>(page, "tOldPassword").Text = PASSWORD;
-                        Assert.Equal(new[] { Text("S100600") }, Answer(() => Call(page, "bApply_Click", null, EventArgs.Empty)));
+                        Assert.Equal(new[] { Text("S100600") }, Answer(DialogResult.OK, () => Call(page, "bApply_Click", null, EventArgs.Empty)));
                     }
                 });
                 Assert.NotNull(server.WaitFor("Письмо для " + email + ": ваш пароль " + PASSWORD));
@@ -158,7 +156,7 @@ namespace Fence.Tests
                         Get<Control>(card, "tbN1").Text = "1234";
                         Get<Control>(card, "tbN2").Text = "5678";
                         Get<Control>(card, "tbPwd").Text = "ABC123";
-                        Assert.Equal(new[] { Text("S600101") }, Answer(() => Call(card, "bActivate_Click", null, EventArgs.Empty)));
+                        Assert.Equal(new[] { Text("S600101") }, Answer(DialogResult.OK, () => Call(card, "bActivate_Click", null, EventArgs.Empty)));
                     }
                 });
                 Assert.NotNull(server.WaitFor("Лицензия: ActivateCard - отказ"));
@@ -325,17 +323,19 @@ namespace Fence.Tests
             }
         }
 
-        private static void Watch(string watcher)
-        {
-            MethodInfo method = typeof(AppData).GetMethod(watcher, BindingFlags.Static | BindingFlags.NonPublic);
-            Thread thread = new Thread(() => method.Invoke(null, null));
-            thread.IsBackground = true;
-            thread.Start();
-        }
-
         private static string Nick()
         {
             return "u" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        /// <summary>
+        /// A new account, not yet confirmed; returns its nick.
+        /// </summary>
+        private static string RegisterNick()
+        {
+            string nick = Nick();
+            Assert.Equal(RegistrationResult.Done, GateClient.RegisterUser(nick, "Ivan", "Petrov", nick + "@example.ru", PASSWORD));
+            return nick;
         }
 
         /// <summary>
@@ -344,8 +344,7 @@ namespace Fence.Tests
         /// </summary>
         private static string Account(GateServerProcess server)
         {
-            string nick = Nick();
-            Assert.Equal(RegistrationResult.Done, GateClient.RegisterUser(nick, "Ivan", "Petrov", nick + "@example.ru", PASSWORD));
+            string nick = RegisterNick();
             new WebClient().DownloadString(string.Format("http://127.0.0.1:{0}/confirm?email={1}@example.ru", server.Port, nick));
             AppData.Email = nick + "@example.ru";
             return AppData.Email;
@@ -358,78 +357,6 @@ namespace Fence.Tests
             Get<Control>(page, "tUserLastName").Text = "Petrova";
             Get<Control>(page, "tUserEmail").Text = email;
             Get<Control>(page, "tPassword").Text = Get<Control>(page, "tPasswordConfirm").Text = PASSWORD;
-        }
-
-        /// <summary>
-        /// Runs the body on an STA thread of its own and rethrows what it threw.
-        /// </summary>
-        private static void OnUi(Action body)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception(error.Message, error);
-            }
-        }
-
-        /// <summary>
-        /// Runs the action, closing every message form it opens; returns their texts.
-        /// </summary>
-        private static List<string> Answer(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (MessageForm form in Application.OpenForms.OfType<MessageForm>().Where(f => f.Visible).ToList())
-                    {
-                        texts.Add((string)typeof(MessageForm).GetField("_message", Flags).GetValue(form));
-                        form.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        private static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, Flags).GetValue(target);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, Flags).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        private static string Text(string name, params object[] args)
-        {
-            string text = (string)typeof(App).Assembly.GetType("Fence.Properties.Resources").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            return string.Format(text, args);
         }
     }
 }

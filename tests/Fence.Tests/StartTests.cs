@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -10,6 +9,7 @@ using Fence.Engine.Modules;
 using Fence.Pages;
 using FilteringCLI;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -19,8 +19,6 @@ namespace Fence.Tests
     /// </summary>
     public class StartTests
     {
-        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
         static StartTests()
         {
             TestStore.Use();
@@ -64,8 +62,7 @@ namespace Fence.Tests
                 Application.ThreadException -= onError;
                 // Nothing pumps this thread's messages after the test: the window and its tabs
                 // leave the static events and the screen, so later tests don't wait on them.
-                Detach(typeof(AppData));
-                Detach(typeof(Updater));
+                Detach(control => true);
                 if (App.MainForm != null)
                 {
                     App.MainForm.Dispose();
@@ -89,24 +86,9 @@ namespace Fence.Tests
             return content.Controls[0];
         }
 
-        private static void Detach(Type type)
-        {
-            foreach (EventInfo e in type.GetEvents(BindingFlags.Static | BindingFlags.Public))
-            {
-                Delegate handlers = (Delegate)type.GetField(e.Name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
-                {
-                    if (handler.Target is Control)
-                    {
-                        e.RemoveEventHandler(null, handler);
-                    }
-                }
-            }
-        }
-
         private static T Field<T>(string name)
         {
-            return (T)typeof(Main).GetField(name, Private).GetValue(App.MainForm);
+            return Get<T>(App.MainForm, name);
         }
     }
 }

@@ -1,9 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using Fence.Engine.Modules;
 
 namespace Fence.Tests
 {
@@ -65,26 +61,6 @@ namespace Fence.Tests
                 }
                 Fence.Engine.Modules.LocalDB.Init();
                 _localDbLoaded = true;
-            }
-        }
-
-        /// <summary>
-        /// Drops the handlers that disposed controls left on AppData's events: the tabs only
-        /// subscribe, as they live as long as the program.
-        /// </summary>
-        public static void ForgetDisposed()
-        {
-            foreach (FieldInfo field in typeof(AppData).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-            {
-                Delegate handlers = (Delegate)field.GetValue(null);
-                foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
-                {
-                    Control control = handler.Target as Control;
-                    if (control != null && control.IsDisposed)
-                    {
-                        field.SetValue(null, Delegate.Remove((Delegate)field.GetValue(null), handler));
-                    }
-                }
             }
         }
     }

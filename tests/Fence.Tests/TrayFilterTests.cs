@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Fence.Controls;
@@ -16,6 +12,7 @@ using Fence.Engine.Tools;
 using Fence.Pages;
 using FilteringCLI;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -26,10 +23,8 @@ namespace Fence.Tests
     /// </summary>
     public class TrayFilterTests : IClassFixture<TrayFilterTests.Server>, IDisposable
     {
-        private const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private const int TIMEOUT = 10000;
         private const string PASSWORD = "секрет";
-        private static readonly ResourceManager _texts = new ResourceManager("Fence.Properties.Resources", typeof(App).Assembly);
         private readonly Server _server;
         private readonly FilterClass _filter = new FilterClass();
         private readonly Main _previous = App.MainForm;
@@ -38,15 +33,13 @@ namespace Fence.Tests
 
         static TrayFilterTests()
         {
-            TestStore.UseLocalDb();
-            AppData.GetFilter().Init();
-            AppData.InitEventSenders();
+            UseClient();
             // Three of the watchers AppData.Init starts: the filter state follows the engine's
             // status event, server messages loaded by CheckServerCommands and the pages the
             // engine blocks reach the window.
-            StartWatcher("WatchFilterStatus", AppData.EVENT_FILTER_CHANGE_STATUS);
-            StartWatcher("WatchPopupMessages", AppData.EVENT_SERVER_MESSAGES_LOADED);
-            StartWatcher("WatchAllowResourceEvent", AppData.EVENT_ALLOW_RESOURCE);
+            Watch("WatchFilterStatus", AppData.EVENT_FILTER_CHANGE_STATUS);
+            Watch("WatchPopupMessages", AppData.EVENT_SERVER_MESSAGES_LOADED);
+            Watch("WatchAllowResourceEvent", AppData.EVENT_ALLOW_RESOURCE);
         }
 
         public TrayFilterTests(Server server)
@@ -65,8 +58,7 @@ namespace Fence.Tests
             {
                 // The window and its tabs join these static events and never leave them: the
                 // client keeps one window for its life.
-                Detach(typeof(AppData));
-                Detach(typeof(Updater));
+                Detach(control => control == _main || _main.Contains(control));
                 _main.Hide();
                 _main.Dispose();
             }
@@ -88,28 +80,28 @@ namespace Fence.Tests
 
             ChangeStatus(() => _filter.RunFilter());
             Click(MouseButtons.Right);
-            StopFilterFromTray stop = Field<StopFilterFromTray>(_main, "_stopFilterPopup");
+            StopFilterFromTray stop = Get<StopFilterFromTray>(_main, "_stopFilterPopup");
             Assert.True(stop.Visible);
-            Field<RadioButton>(stop, "rb1h").Checked = true;
-            Field<Control>(stop, "tPassword").Text = PASSWORD;
+            Get<RadioButton>(stop, "rb1h").Checked = true;
+            Get<Control>(stop, "tPassword").Text = PASSWORD;
             Handler(stop, "bStopFilter_Click");
             Assert.False(stop.Visible);
-            FenceSwitch fsWork = Field<FenceSwitch>(_main, "fsWork");
+            FenceSwitch fsWork = Get<FenceSwitch>(_main, "fsWork");
             fsWork.SetState(SwitchState.On);
-            Press(Field<Control>(fsWork, "cbOff"));
+            Press(Get<Control>(fsWork, "cbOff"));
             Assert.Equal(SwitchState.Off, fsWork.State);
             Assert.True(_filter.IsFilterActive());
             Assert.Equal(0, _filter.GetStopFilterMinutes());
 
             ChangeStatus(() => _filter.DisableFilter());
             Click(MouseButtons.Right);
-            RunFilterFromTray run = Field<RunFilterFromTray>(_main, "_runFilterPopup");
+            RunFilterFromTray run = Get<RunFilterFromTray>(_main, "_runFilterPopup");
             Assert.True(run.Visible);
-            Assert.False(Field<Control>(run, "bRunFilter").Enabled);
+            Assert.False(Get<Control>(run, "bRunFilter").Enabled);
             Handler(run, "bRunFilter_Click");
             Assert.False(run.Visible);
 
-            Press(Field<Control>(fsWork, "cbOn"));
+            Press(Get<Control>(fsWork, "cbOn"));
             Assert.Equal(SwitchState.Off, fsWork.State);
             Assert.False(_filter.IsFilterActive());
         }
@@ -123,9 +115,9 @@ namespace Fence.Tests
         {
             Open(false);
             Click(MouseButtons.Left);
-            OpenFromTray open = Field<OpenFromTray>(_main, "_openPopup");
-            Control password = Field<Control>(open, "tPassword");
-            Control message = Field<Control>(open, "lWrongPassword");
+            OpenFromTray open = Get<OpenFromTray>(_main, "_openPopup");
+            Control password = Get<Control>(open, "tPassword");
+            Control message = Get<Control>(open, "lWrongPassword");
 
             Handler(open, "bRun_Click");
             Assert.Equal(Text("S100400"), message.Text);
@@ -149,7 +141,7 @@ namespace Fence.Tests
         public void StopPeriodsReachTheEngineAndTheRunPopup()
         {
             Open(false);
-            RunFilterFromTray run = Field<RunFilterFromTray>(_main, "_runFilterPopup");
+            RunFilterFromTray run = Get<RunFilterFromTray>(_main, "_runFilterPopup");
             StopFilterVariant[] variants = { StopFilterVariant.M30, StopFilterVariant.H1, StopFilterVariant.Shutdown, StopFilterVariant.Stop };
             int[] minutes = { 30, 60, -1, 0 };
             string[] texts =
@@ -165,7 +157,7 @@ namespace Fence.Tests
                 Assert.False(_filter.IsFilterActive());
                 Assert.Equal(minutes[i], _filter.GetStopFilterMinutes());
                 run.Show();
-                Assert.Equal(texts[i], Field<Control>(run, "lDesc").Text);
+                Assert.Equal(texts[i], Get<Control>(run, "lDesc").Text);
                 run.Hide();
             }
         }
@@ -178,17 +170,17 @@ namespace Fence.Tests
         public void ABlockedPageIsAllowedFromItsPopup()
         {
             Open(true);
-            AllowResource popup = Field<AllowResource>(_main, "_allowResourcePopup");
+            AllowResource popup = Get<AllowResource>(_main, "_allowResourcePopup");
             using (EventWaitHandle blocked = EventWaitHandle.OpenExisting(AppData.EVENT_ALLOW_RESOURCE))
             {
                 // The internal ids of two seeded categories: gambling and games.
                 EngineLog.BlockUrl("casino.example.ru", CurrentUser.Sid, new[] { 2, 24 });
                 Pump(() => popup.Visible);
-                Assert.Equal("casino.example.ru", Field<Control>(popup, "lResource").Text);
-                Assert.Equal("— азартные игры и лотереи\r\n— игры", Field<Control>(popup, "lCats").Text);
-                Assert.True(Field<RadioButton>(popup, "rbUnlockForever").Checked);
+                Assert.Equal("casino.example.ru", Get<Control>(popup, "lResource").Text);
+                Assert.Equal("— азартные игры и лотереи\r\n— игры", Get<Control>(popup, "lCats").Text);
+                Assert.True(Get<RadioButton>(popup, "rbUnlockForever").Checked);
 
-                Field<Control>(popup, "tPassword").Text = PASSWORD;
+                Get<Control>(popup, "tPassword").Text = PASSWORD;
                 Handler(popup, "bOK_Click");
                 Assert.False(popup.Visible);
                 // The watcher resets the event once the window finds nothing more to allow.
@@ -207,7 +199,7 @@ namespace Fence.Tests
         {
             Open(false);
             Guid policyId = _filter.GetDefaultPolicyId();
-            AllowResource popup = Field<AllowResource>(_main, "_allowResourcePopup");
+            AllowResource popup = Get<AllowResource>(_main, "_allowResourcePopup");
             string[] periods = { "rbUnlockM30", "rbUnlockH1", "rbUnlockM1" };
             int[] minutes = { 30, 60, 1 };
             for (int i = 0; i < periods.Length; i++)
@@ -216,9 +208,9 @@ namespace Fence.Tests
                 _filter.AddBlackHost(policyId, host);
                 popup.FillForm(host, new List<CategoryInfo>(), CurrentUser.Sid);
                 popup.Show();
-                Assert.Equal("— " + Text("S900608"), Field<Control>(popup, "lCats").Text);
-                Field<RadioButton>(popup, periods[i]).Checked = true;
-                Field<Control>(popup, "tPassword").Text = PASSWORD;
+                Assert.Equal("— " + Text("S900608"), Get<Control>(popup, "lCats").Text);
+                Get<RadioButton>(popup, periods[i]).Checked = true;
+                Get<Control>(popup, "tPassword").Text = PASSWORD;
                 Handler(popup, "bOK_Click");
 
                 HostListItem allowed = White(host);
@@ -242,20 +234,18 @@ namespace Fence.Tests
                     client.DownloadString(_server.Url("admin/message?cid=*&header=" + Uri.EscapeDataString("Внимание") + "&text=" + Uri.EscapeDataString(text)));
                 }
             }
-            DataRow serverHost = ((DataSet)typeof(LocalDB).GetField("_db", ALL).GetValue(null)).Tables["Properties"].Select("name = 'ServerHost'")[0];
-            object host = serverHost["value"];
-            serverHost["value"] = "127.0.0.1:" + _server.Port;
+            _server.PointServerHost();
             try
             {
                 AppData.CheckServerCommands(AppData.GetFilter());
             }
             finally
             {
-                serverHost["value"] = host;
+                _server.RestoreServerHost();
             }
 
             // AppData shows the last loaded first.
-            PopupMessageForm popup = Field<PopupMessageForm>(_main, "_popupMessageForm");
+            PopupMessageForm popup = Get<PopupMessageForm>(_main, "_popupMessageForm");
             foreach (string text in new[] { "Третье", "Второе", "Первое" })
             {
                 Pump(() => popup.Visible);
@@ -335,19 +325,6 @@ namespace Fence.Tests
             Assert.Equal(ClientVersion.Unknown, LocalDB.CurrentUpdate.Version);
         }
 
-        private static void StartWatcher(string method, string eventName)
-        {
-            Thread watcher = new Thread(() => typeof(AppData).GetMethod(method, ALL).Invoke(null, null));
-            watcher.IsBackground = true;
-            watcher.Start();
-            EventWaitHandle created;
-            while (!EventWaitHandle.TryOpenExisting(eventName, out created))
-            {
-                Thread.Sleep(10);
-            }
-            created.Dispose();
-        }
-
         /// <summary>
         /// Makes the main window as App.Main does; with a handle it joins AppData's and Updater's
         /// events.
@@ -364,7 +341,7 @@ namespace Fence.Tests
 
         private void CheckUpdateState(UpdateInfo update, UpdateState state, bool onlyReshown)
         {
-            typeof(Main).GetMethod("CheckUpdateState", ALL).Invoke(_main, new object[] { update, state, onlyReshown });
+            Call(_main, "CheckUpdateState", update, state, onlyReshown);
         }
 
         /// <summary>
@@ -396,8 +373,8 @@ namespace Fence.Tests
                 {
                     if (form is MessageForm && form.Visible && form.DialogResult == DialogResult.None)
                     {
-                        asked.Add(Field<Control>(form, "lText").Text);
-                        tray.Add(Field<NotifyIcon>(_main, "ni").Text);
+                        asked.Add(Get<Control>(form, "lText").Text);
+                        tray.Add(Get<NotifyIcon>(_main, "ni").Text);
                         form.DialogResult = answers[asked.Count - 1];
                         return;
                     }
@@ -451,83 +428,21 @@ namespace Fence.Tests
         /// </summary>
         private static void Press(Control button)
         {
-            typeof(Control).GetMethod("OnClick", ALL).Invoke(button, new object[] { EventArgs.Empty });
+            Call(button, "OnClick", EventArgs.Empty);
         }
 
         private static void Handler(object target, string name, EventArgs e = null)
         {
-            target.GetType().GetMethod(name, ALL).Invoke(target, new object[] { target, e ?? EventArgs.Empty });
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, ALL).GetValue(target);
-        }
-
-        private static string Text(string name)
-        {
-            return _texts.GetString(name);
-        }
-
-        private void Detach(Type type)
-        {
-            foreach (FieldInfo field in type.GetFields(ALL))
-            {
-                Delegate handlers = field.GetValue(null) as Delegate;
-                if (handlers == null)
-                {
-                    continue;
-                }
-                foreach (Delegate handler in handlers.GetInvocationList())
-                {
-                    Control control = handler.Target as Control;
-                    if (control != null && (control == _main || _main.Contains(control)))
-                    {
-                        handlers = Delegate.Remove(handlers, handler);
-                    }
-                }
-                field.SetValue(null, handlers);
-            }
+            Call(target, name, target, e ?? EventArgs.Empty);
         }
 
         /// <summary>
-        /// The stand-in server on a free port, serving update files from a folder of its own.
+        /// The stand-in server for the whole class; the client's ServerHost is left as it is.
         /// </summary>
-        public class Server : IDisposable
+        public class Server : GateServerProcess
         {
-            public readonly int Port;
-            public readonly string Updates = Path.Combine(TestStore.Root, "updates");
-            private readonly Process _process;
-
-            public Server()
+            public Server() : base(false)
             {
-                Directory.CreateDirectory(Updates);
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                Port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TrayFilterTests).Assembly.Location), "../../../../../stubs/GateServer/bin/Debug/net48/GateServer.exe"));
-                ProcessStartInfo start = new ProcessStartInfo(exe, Port + " --updates " + Updates);
-                start.UseShellExecute = false;
-                start.RedirectStandardInput = true;
-                start.RedirectStandardOutput = true;
-                _process = Process.Start(start);
-                ManualResetEvent ready = new ManualResetEvent(false);
-                _process.OutputDataReceived += (sender, e) => ready.Set();
-                _process.BeginOutputReadLine();
-                Assert.True(ready.WaitOne(TIMEOUT), "the server did not start");
-            }
-
-            public string Url(string path)
-            {
-                return "http://127.0.0.1:" + Port + "/" + path;
-            }
-
-            public void Dispose()
-            {
-                _process.Kill();
-                _process.WaitForExit();
-                _process.Dispose();
             }
         }
     }

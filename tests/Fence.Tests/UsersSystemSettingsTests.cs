@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +15,7 @@ using Fence.Engine.Modules;
 using Fence.Pages;
 using FilteringCLI;
 using Xunit;
+using static Fence.Tests.TestHelpers;
 
 namespace Fence.Tests
 {
@@ -23,8 +25,6 @@ namespace Fence.Tests
     /// </summary>
     public class UsersSystemSettingsTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-
         /// <summary>
         /// The System tab's switches in the order of their ids 1 to 7.
         /// </summary>
@@ -34,9 +34,7 @@ namespace Fence.Tests
 
         static UsersSystemSettingsTests()
         {
-            TestStore.UseLocalDb();
-            AppData.GetFilter().Init();
-            AppData.InitEventSenders();
+            UseClient();
         }
 
         /// <summary>
@@ -223,6 +221,43 @@ namespace Fence.Tests
         }
 
         /// <summary>
+        /// Apply writes a program edit once; Cancel drops a pending one and shows the engine's list
+        /// again; neither is written by a later Apply of a switch.
+        /// </summary>
+        [Fact]
+        public void ProgramEditsAreWrittenOnceAndCancelDropsThem()
+        {
+            Guid policy = AppData.SelectedPolicy.Id;
+            SystemPropertyClass engine = new SystemPropertyClass();
+            OnUi(() => Show(new SystemConstraintsTab(), tab =>
+            {
+                Wait(Get<BackgroundWorker>(tab, "bwFolderTreeGenerator"));
+                DataGridView grid = Get<DataGridView>(tab, "controlledProcesses");
+                FenceSwitch block = Get<FenceSwitch>(tab, SystemSwitches[0]);
+                Get<Control>(tab, "tbProcesses").Text = "game.exe";
+                Call(tab, "bAddProccess_Click", null, EventArgs.Empty);
+                Apply(tab);
+                // The engine's list changes elsewhere (a sync); an Apply of a switch keeps it.
+                engine.PutProcesses(1, new[] { new LIST_PROCESSES { m_name = "chat.exe", m_access = ProcessesAccess.BLOCK } }, policy);
+                block.State = SwitchState.On;
+                Apply(tab);
+                Assert.Equal(new[] { "chat.exe" }, Processes(policy).Select(p => p.m_name));
+
+                Call(tab, "controlledProcesses_CellContentClick", null, new DataGridViewCellEventArgs(2, 0));
+                Assert.Equal(0, grid.RowCount);
+                Call(Get<ControlPanel>(tab, "uControl"), "bCancel_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "chat.exe" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                block.State = SwitchState.Off;
+                Apply(tab);
+                Assert.Equal(new[] { "chat.exe" }, Processes(policy).Select(p => p.m_name));
+
+                Call(tab, "controlledProcesses_CellContentClick", null, new DataGridViewCellEventArgs(2, 0));
+                Apply(tab);
+                Assert.Empty(Processes(policy));
+            }));
+        }
+
+        /// <summary>
         /// A picked folder joins the tree fully blocked and its menu sets its access in the policy's
         /// list, the list Apply hands to netpolice_s.exe. A folder sits under the nearest listed
         /// folder that holds it.
@@ -391,10 +426,23 @@ namespace Fence.Tests
             {
                 ComboBox language = Get<ComboBox>(tab, "cbLanguage");
                 int start = language.SelectedIndex;
-                foreach (int index in new[] { 1 - start, start })
+                CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+                try
                 {
-                    Assert.Equal(new[] { Text("S800015") }, Answer(DialogResult.No, () => language.SelectedIndex = index));
-                    Assert.Equal(index == 0 ? 2 : 1, new ManagerClass().Locality);
+                    foreach (int index in new[] { 1 - start, start })
+                    {
+                        Assert.Equal(new[] { Text("S800015") }, Answer(DialogResult.No, () => language.SelectedIndex = index));
+                        Assert.Equal(index == 0 ? 2 : 1, new ManagerClass().Locality);
+                        // The next start reads the choice, and the texts come in that language.
+                        typeof(App).GetMethod("UseInterfaceLanguage", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                        Assert.Equal(index == 0 ? "Apply" : "Применить", Text("S950000"));
+                        Assert.Equal(index == 0 ? "Filter" : "Фильтр", new ComponentResourceManager(typeof(Main)).GetString("cbFilter.Values.Text"));
+                    }
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentUICulture = null;
+                    Thread.CurrentThread.CurrentUICulture = culture;
                 }
             }));
         }
@@ -498,24 +546,9 @@ namespace Fence.Tests
                 }
                 finally
                 {
-                    foreach (FieldInfo field in typeof(AppData).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-                    {
-                        Delegate handlers = field.GetValue(null) as Delegate;
-                        if (handlers != null && handlers.GetInvocationList().Any(h => h.Target == control))
-                        {
-                            field.SetValue(null, handlers.GetInvocationList().Where(h => h.Target != control).Aggregate((Delegate)null, Delegate.Combine));
-                        }
-                    }
+                    Detach(c => c == control);
                 }
             }
-        }
-
-        /// <summary>
-        /// The tab's Apply button.
-        /// </summary>
-        private static void Apply(Control tab)
-        {
-            Call(Get<ControlPanel>(tab, "uControl"), "bApply_Click", null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -557,39 +590,14 @@ namespace Fence.Tests
         }
 
         /// <summary>
-        /// Runs the action, answers the message forms it opens and returns their texts.
-        /// </summary>
-        private static List<string> Answer(DialogResult result, Action action)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (MessageForm form in Application.OpenForms.OfType<MessageForm>().Where(f => f.Modal).ToList())
-                    {
-                        texts.Add(Get<string>(form, "_message"));
-                        form.DialogResult = result;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        /// <summary>
-        /// Runs the body on an STA thread of its own and rethrows what it threw. Mono's
-        /// WindowsFormsSynchronizationContext posts through one static control, made on the first
-        /// thread that built a control; it is pointed at this thread meanwhile, so that the tabs'
-        /// workers report back here.
+        /// TestHelpers.OnUi with Mono's WindowsFormsSynchronizationContext pointed at the thread:
+        /// it posts through one static control, made on the first thread that built a control, and
+        /// the tabs' workers are to report back here.
         /// </summary>
         private static void OnUi(Action body)
         {
             FieldInfo marshal = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            TestHelpers.OnUi(() =>
             {
                 using (Control here = new Control())
                 {
@@ -600,54 +608,12 @@ namespace Fence.Tests
                     {
                         body();
                     }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
                     finally
                     {
                         marshal.SetValue(null, old);
                     }
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw new Exception(error.Message, error);
-            }
-        }
-
-        private static T Get<T>(object target, string field)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, Flags);
-                if (info != null)
-                {
-                    return (T)info.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, field);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, Flags).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        private static string Text(string name, params object[] args)
-        {
-            string text = (string)typeof(App).Assembly.GetType("Fence.Properties.Resources").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            return string.Format(text, args);
         }
     }
 }
