@@ -284,9 +284,10 @@ namespace Fence.Tests
                     Assert.Equal(0, tree.SelectedNode.ImageIndex);
                     Call(tab, "allow_Click", null, EventArgs.Empty);
                     Assert.Equal(2, tree.SelectedNode.ImageIndex);
+                    // The tree is built again on the worker, which sorts the list.
+                    Wait(worker);
                     Assert.Equal(DevicesAccess.ALLOW, devices.Single(d => d.m_name == folder).m_access);
                     Assert.True(AppData.IsControlledDevicesListChanged);
-                    Wait(worker);
 
                     devices.Add(new LIST_DEVICES { m_name = @"C:\Games\Saves", m_access = DevicesAccess.ONE_BLOCK });
                     devices.Add(new LIST_DEVICES { m_name = @"C:\Games", m_access = DevicesAccess.ALL_BLOCK });
