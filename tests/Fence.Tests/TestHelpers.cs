@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 using Fence.Controls;
 using Fence.Engine.Modules;
 using Fence.Pages;
+using Xunit;
 
 namespace Fence.Tests
 {
@@ -189,6 +191,20 @@ namespace Fence.Tests
         public static void Apply(Control tab)
         {
             Call(Get<ControlPanel>(tab, "uControl"), "bApply_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Pumps this thread's messages until done holds; fails after timeout milliseconds.
+        /// </summary>
+        public static void Pump(Func<bool> done, int timeout)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.ElapsedMilliseconds < timeout, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         /// <summary>

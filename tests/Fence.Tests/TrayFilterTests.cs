@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -175,7 +174,7 @@ namespace Fence.Tests
             {
                 // The internal ids of two seeded categories: gambling and games.
                 EngineLog.BlockUrl("casino.example.ru", CurrentUser.Sid, new[] { 2, 24 });
-                Pump(() => popup.Visible);
+                Pump(() => popup.Visible, TIMEOUT);
                 Assert.Equal("casino.example.ru", Get<Control>(popup, "lResource").Text);
                 Assert.Equal("— азартные игры и лотереи\r\n— игры", Get<Control>(popup, "lCats").Text);
                 Assert.True(Get<RadioButton>(popup, "rbUnlockForever").Checked);
@@ -184,7 +183,7 @@ namespace Fence.Tests
                 Handler(popup, "bOK_Click");
                 Assert.False(popup.Visible);
                 // The watcher resets the event once the window finds nothing more to allow.
-                Pump(() => !blocked.WaitOne(0));
+                Pump(() => !blocked.WaitOne(0), TIMEOUT);
             }
             HostListItem allowed = White("casino.example.ru");
             Assert.Equal(DateTime.MinValue, allowed.ToDate);
@@ -248,7 +247,7 @@ namespace Fence.Tests
             PopupMessageForm popup = Get<PopupMessageForm>(_main, "_popupMessageForm");
             foreach (string text in new[] { "Третье", "Второе", "Первое" })
             {
-                Pump(() => popup.Visible);
+                Pump(() => popup.Visible, TIMEOUT);
                 Assert.Equal("Внимание", popup.Header);
                 Assert.Equal(text, popup.Message);
                 Handler(popup, "bClose_Click");
@@ -278,7 +277,7 @@ namespace Fence.Tests
                 using (System.Windows.Forms.Timer answers = Answer(asked, tray, DialogResult.OK, DialogResult.Yes, DialogResult.No))
                 {
                     Handler(_main, "lUpdate_LinkClicked");
-                    Pump(() => asked.Count == 1);
+                    Pump(() => asked.Count == 1, TIMEOUT);
                     Assert.Equal(Text("S200515"), asked[0]);
 
                     string name = "fence-" + Guid.NewGuid().ToString("N") + ".exe";
@@ -287,7 +286,7 @@ namespace Fence.Tests
                     File.WriteAllBytes(Path.Combine(_server.Updates, name), content);
                     EngineLog.SetUpdate(0x01050000, false, _server.Url("updates/" + name));
                     Handler(_main, "lUpdate_LinkClicked");
-                    Pump(() => asked.Count == 3 && LocalDB.UpdateState == UpdateState.Cancelled);
+                    Pump(() => asked.Count == 3 && LocalDB.UpdateState == UpdateState.Cancelled, TIMEOUT);
 
                     Assert.Equal(string.Format(Text("S200501"), "1.5.0") + "\r\n\r\n", asked[1]);
                     Assert.Equal(Text("S200507"), asked[2]);
@@ -382,17 +381,6 @@ namespace Fence.Tests
             };
             timer.Start();
             return timer;
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.ElapsedMilliseconds < TIMEOUT, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         private HostListItem White(string host)

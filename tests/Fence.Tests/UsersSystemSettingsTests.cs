@@ -557,15 +557,8 @@ namespace Fence.Tests
         /// </summary>
         private static void Wait(BackgroundWorker worker)
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            do
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            while (worker.IsBusy && DateTime.Now < end);
+            Pump(() => !worker.IsBusy, 20000);
             Application.DoEvents();
-            Assert.False(worker.IsBusy);
         }
 
         /// <summary>
