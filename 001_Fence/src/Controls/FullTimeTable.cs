@@ -605,7 +605,7 @@ namespace Fence.Controls
         {
             if (m_SelectedTableCells.Count == 0)
                 return null;
-            bool Selected = m_SelectedTableCells[0].Selected.Value;
+            bool? Selected = m_SelectedTableCells[0].Selected;
             foreach (TimeTableCellInfo item in m_SelectedTableCells)
             {
                 if (item.Selected != Selected)
