@@ -325,6 +325,11 @@ namespace Fence.Controls
 					}
 					break;
 				case 4:
+					if (AppData.SelectedPolicy.ReadOnly)
+					{
+						App.MainForm.ProfileReadOnlyNotification();
+						break;
+					}
 					HostListItem hli2 = (HostListItem) gv.Rows[e.RowIndex].Tag;
 					if (AppData.BlackList.HostExist(hli2.Host))
 					{
