@@ -536,16 +536,21 @@ namespace Fence.Controls {
             if (_source != selectedSource) {
                 _source = selectedSource;
                 if (previousUser == null) {
-                    JournalFilter filter = GetFilter();
-                    if (filter.BeginDate <= filter.EndDate) {
-                        DataTable domains = cs.CheckedIndex == 0 ? AppData.Journal.GetRecords(filter) : AppData.Journal.GetMostVisited(filter);
-                        DataTable traffic = AppData.Journal.GetTraffic(filter);
-                        domains.TableName = "Domains";
-                        traffic.TableName = "Traffic";
-                        DataSet data = new DataSet();
-                        data.Tables.Add(domains);
-                        data.Tables.Add(traffic);
-                        BindData(data);
+                    try {
+                        JournalFilter filter = GetFilter();
+                        if (filter.BeginDate <= filter.EndDate) {
+                            DataTable domains = cs.CheckedIndex == 0 ? AppData.Journal.GetRecords(filter) : AppData.Journal.GetMostVisited(filter);
+                            DataTable traffic = AppData.Journal.GetTraffic(filter);
+                            domains.TableName = "Domains";
+                            traffic.TableName = "Traffic";
+                            DataSet data = new DataSet();
+                            data.Tables.Add(domains);
+                            data.Tables.Add(traffic);
+                            BindData(data);
+                        }
+                    } catch (FilterException ex) {
+                        GateClient.SendErrorReport(AppData.FilterGuid, ex.Message, App.GetErrorReportMessage(ex), "Отправка отчета без уведомления", AppData.FilterType, AppData.FilterVersion);
+                        MessageForm.Show(Properties.Resources.S200701, Properties.Resources.S200000, MessageFormIcon.Error, MessageFormButtons.OK);
                     }
                 }
             }
