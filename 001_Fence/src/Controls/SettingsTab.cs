@@ -510,7 +510,7 @@ namespace Fence.Controls
             {
                 PolicySynchronizer.Synchronize();
             }
-            catch { }
+            catch { throw; }
         }
 
         private void bProxySettings_Click(Object sender, EventArgs e)
@@ -604,7 +604,7 @@ namespace Fence.Controls
                 dtpOffTime.Enabled = AppData.OffMode != AppData.OffModeType.Online;
                 // Runs outside the guard, so dtpOffTime_ValueChanged passes the reset time on to
                 // AppData.OffTime.
-                dtpOffTime.Value = DateTime.MinValue;
+                dtpOffTime.Value = dtpOffTime.MinDate;
                 if (AppData.IsOffModeChanged) AppData.SelectedPolicyChanged = true;
             }
         }
