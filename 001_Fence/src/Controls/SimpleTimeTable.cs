@@ -163,7 +163,7 @@ namespace Fence.Controls
             });
             // 5:00 - 6:00
             m_Cells.Add(5, new Point[] {
-                new Point(26, 59), 
+                new Point(26, 69), 
                 new Point(42, 69), 
                 new Point(47, 84), 
                 new Point(32, 92)
