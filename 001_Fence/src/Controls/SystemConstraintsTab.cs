@@ -318,7 +318,14 @@ namespace Fence.Controls
             // A plain substring match. Selecting "C:\A" also catches "C:\A\B", and any path
             // containing "C:\A".
             var lst = AppData.SelectedPolicy.Devices.FindAll(d => d.m_name.Contains(controlledFolders.SelectedNode.Name));
-            lst.ForEach(li => li.m_access = DevicesAccess.ALLOW);
+            var devices = AppData.SelectedPolicy.Devices;
+            for (int i = 0; i < devices.Count; i++)
+            {
+                if (!lst.Contains(devices[i])) continue;
+                var li = devices[i];
+                li.m_access = DevicesAccess.ALLOW;
+                devices[i] = li;
+            }
         }
 
         private void removeControl_Click(object sender, EventArgs e)
