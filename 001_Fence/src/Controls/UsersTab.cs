@@ -442,6 +442,8 @@ namespace Fence.Controls
             
             foreach (GroupInfo info in AppData.Groups)
             {
+                if (info.Status == DbObjectEditStatus.Deleted)
+                    continue;
                 li = new ListViewItem(info.Name);
                 li.Tag = info;
                 // Every group must have a CurrentPolicy here; OriginalName is read from it.
