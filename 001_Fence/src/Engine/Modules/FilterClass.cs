@@ -2115,7 +2115,7 @@ namespace Fence.Engine.Modules
             writer.WriteEndElement();
             writer.WriteEndDocument();
             writer.Flush();
-            info.UseShellExecute = false;
+            info.UseShellExecute = true;
             // URL-encoding keeps spaces, quotes and angle brackets in the XML from breaking the
             // single quoted argument.
             info.Arguments = string.Format("\"{0}\"", HttpUtility.UrlEncode(output.ToString()));
