@@ -23,7 +23,7 @@ namespace Fence.Engine.Modules
         static GateClient()
         {
             //Блок для того чтобы работало https соединение
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CertificateValidation);
         }
         #endregion
