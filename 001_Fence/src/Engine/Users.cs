@@ -111,6 +111,7 @@ namespace Fence.Engine
                 }
 
                 DirectorySearcher AgentSearcher = new DirectorySearcher();
+                AgentSearcher.PageSize = 1000;
                 AgentSearcher.SearchRoot = new DirectoryEntry(qsb.ToString());
                 // Requiring both objectCategory=person and objectClass=user leaves out computer
                 // accounts, which also have the user class.
@@ -172,9 +173,9 @@ namespace Fence.Engine
                             UserList.Add(list);
                         }
                     }
+                    _CACHE_LOCAL_USERS = UserList;
                 }
                 catch (Exception) { /* no-op */ }
-                _CACHE_LOCAL_USERS = UserList;
             }
             // Filling collection
             return new ReadOnlyAccountCollection(UserList);
