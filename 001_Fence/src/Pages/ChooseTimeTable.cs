@@ -123,6 +123,8 @@ namespace Fence.Pages
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                AppData.FilterTimeTable.OnTimeTableChanged -= FilterTimeTable_OnTimeTableChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();
