@@ -101,7 +101,7 @@ namespace Fence.Pages
 
             if (!string.IsNullOrEmpty(tbHttpAddress.Text))
             {
-                Regex regexHost = new Regex(@"^(http://)?(?<host>(([0-9a-z\-]+\.)*([0-9a-z\-]+))|([0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}))$");
+                Regex regexHost = new Regex(@"^(http://)?(?<host>(([0-9a-z\-]+\.)*([0-9a-z\-]+))|([0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}))$", RegexOptions.IgnoreCase);
                 Match matchHost = regexHost.Match(tbHttpAddress.Text);
                 if (matchHost.Success)
                 {
@@ -131,7 +131,7 @@ namespace Fence.Pages
 
             if (cbAnother.Checked && !string.IsNullOrEmpty(tbHttpsAddress.Text))
             {
-                Regex regexHost = new Regex(@"^(https://)?(?<host>(([0-9a-z\-]+\.)*([0-9a-z\-]+))|([0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}))$");
+                Regex regexHost = new Regex(@"^(https://)?(?<host>(([0-9a-z\-]+\.)*([0-9a-z\-]+))|([0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}))$", RegexOptions.IgnoreCase);
                 Match matchHost = regexHost.Match(tbHttpsAddress.Text);
                 if (matchHost.Success)
                 {
