@@ -450,6 +450,12 @@ namespace Fence.Pages
                     this.ep.SetError(this.tUserNick, Resources.S100114);
                     break;
             }
+
+            if (!this.isRegistrationCompleted && !this.Visible)
+            {
+                this.Show();
+                this.Activate();
+            }
         }
 
         #region Handlers
