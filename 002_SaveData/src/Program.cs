@@ -43,9 +43,9 @@ namespace SaveData
                 }
             }
 
-            // With no PolicyId element, Value throws InvalidOperationException; the return code is
-            // discarded.
-            SystemProperty.SaveDeviceAccess(policyId.Value, devices);
+            // With no PolicyId element, Value throws InvalidOperationException; the return code
+            // becomes the process exit code.
+            Environment.ExitCode = SystemProperty.SaveDeviceAccess(policyId.Value, devices);
         }
     }
 }
