@@ -156,6 +156,9 @@ namespace Fence.Tests
                         SimpleTimeTable simple = Get<SimpleTimeTable>(form, "ttSimple");
                         ClickSimple(simple, 1);
                         ClickSimple(simple, 6);
+                        // Hour 6's lower-left corner is hour 6's, not its neighbour's.
+                        Point corner = Get<Dictionary<int, Point[]>>(simple, "m_Cells")[6][0];
+                        Assert.Equal(6, Call(simple, "RecongnizeArea", new Point(corner.X + 2, corner.Y - 2)));
                         simpleTip = Tip(Get<TimeTableTip>(form, "ttt"));
                         Get<RadioButton>(form, "rbDetail").Checked = true;
                         ClickFull(Get<FullTimeTable>(form, "ttDetail"), DayOfWeek.Sunday, 20);

@@ -48,13 +48,21 @@ namespace Fence.Tests
         }
 
         /// <summary>
-        /// The engine refuses a policy it doesn't know; the failure is silent, as the client discards the exit code.
+        /// The engine refuses a policy it doesn't know; netpolice_s.exe then exits with 1.
         /// </summary>
         [Fact]
         public void AnUnknownPolicyStoresNothing()
         {
             Guid unknown = Guid.NewGuid();
-            RunSaveData("<Parameters><PolicyId>" + unknown + "</PolicyId><Device access=\"0\">G:\\</Device></Parameters>");
+            try
+            {
+                RunSaveData("<Parameters><PolicyId>" + unknown + "</PolicyId><Device access=\"0\">G:\\</Device></Parameters>");
+                Assert.Equal(1, Environment.ExitCode);
+            }
+            finally
+            {
+                Environment.ExitCode = 0;
+            }
             Assert.Throws<System.Runtime.InteropServices.COMException>(() => ReadDevices(unknown));
         }
     }

@@ -79,6 +79,9 @@ namespace Fence.Tests
                     Apply(tab);
                     Assert.Empty(Sids(EngineGroup("Дети")));
                     Call(tab, "btnDelete_Click", null, EventArgs.Empty);
+                    tab.FillForm();
+                    Wait(Get<BackgroundWorker>(tab, "bwLoadUsers"));
+                    Assert.DoesNotContain("Дети", groups.Items.Cast<ListViewItem>().Select(i => i.Text));
                     groups.Items[before].Selected = true;
                     Call(tab, "btnDelete_Click", null, EventArgs.Empty);
                     Apply(tab);
@@ -327,6 +330,18 @@ namespace Fence.Tests
 
                 proxy.State = SwitchState.Off;
                 Assert.Equal(new object[] { string.Empty, 0, string.Empty, 0 }, EngineProxies());
+
+                // Host names are matched whatever their case.
+                When<ProxySettings>(form =>
+                {
+                    Get<Control>(form, "tbHttpAddress").Text = "Proxy.Local";
+                    Get<Control>(form, "tbHttpPort").Text = "3128";
+                    Call(form, "bApply_Click", null, EventArgs.Empty);
+                    // A refused address would leave the dialog open.
+                    form.Close();
+                }, () => proxy.State = SwitchState.On);
+                Assert.Equal(new object[] { "Proxy.Local", 3128, "Proxy.Local", 3128 }, EngineProxies());
+                proxy.State = SwitchState.Off;
             }));
         }
 
@@ -362,6 +377,16 @@ namespace Fence.Tests
                 }
             });
             Assert.Equal(new object[] { string.Empty, 0, string.Empty, 0 }, EngineProxies());
+        }
+
+        /// <summary>
+        /// The Synchronize link says so when the server can't be reached, as here.
+        /// </summary>
+        [Fact]
+        public void AFailedSynchronizationIsReported()
+        {
+            OnUi(() => Show(new SettingsTab(), tab =>
+                Assert.Equal(new[] { Text("S600401") }, Answer(DialogResult.OK, () => Call(tab, "lSynchronizePolicies_LinkClicked", null, EventArgs.Empty)))));
         }
 
         /// <summary>
