@@ -109,8 +109,8 @@ namespace Fence.Pages
         /// </summary>
         private bool AllowResourcePopup()
         {
-            FilterClass class2 = new FilterClass();
-            class2.Init();
+            FilterClass filter = new FilterClass();
+            filter.Init();
             bool flag = false;
             // At most one other tray popup is closed, the first visible one in this order, so the
             // allow popup does not sit among them.
@@ -130,7 +130,7 @@ namespace Fence.Pages
                 }
                 List<CategoryInfo> categoryInfoList = null;
                 string host = null;
-                string resourceToAllow = class2.GetResourceToAllow(out categoryInfoList, out host);
+                string resourceToAllow = filter.GetResourceToAllow(out categoryInfoList, out host);
                 if (resourceToAllow != null)
                 {
                     this._allowResourcePopup.FillForm(resourceToAllow, categoryInfoList, host);
@@ -142,7 +142,7 @@ namespace Fence.Pages
             }
             // The FilterClass connection is opened and closed on every call, whether or not a
             // popup was shown.
-            class2.Disconect();
+            filter.Disconect();
             return flag;
         }
 
@@ -165,8 +165,7 @@ namespace Fence.Pages
                 // error notice is not replaced. A null lets the balloon through.
                 if (this.ni.Tag == null)
                 {
-                    // 0x1388 is 5000 ms, the same value as TRAY_TIP_TIME.
-                    this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S100304, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
+                    this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S100304, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
                 }
                 else if (Convert.ToInt32(this.ni.Tag) == 0)
                 {
@@ -186,11 +185,11 @@ namespace Fence.Pages
                 {
                     if (AppData.IsFilterActive)
                     {
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S100313, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S100313, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
                     }
                     else
                     {
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S100315, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S100315, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
                     }
                 }
                 else if (Convert.ToInt32(this.ni.Tag) == 0)
@@ -210,11 +209,11 @@ namespace Fence.Pages
                 {
                     if (AppData.IsFilterActive)
                     {
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S100312, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S100312, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
                     }
                     else
                     {
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S100314, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S100314, this.ni.Text, AppData.IsFilterActive ? ToolTipIcon.Info : ToolTipIcon.Warning);
                     }
                 }
                 else if (Convert.ToInt32(this.ni.Tag) == 0)
@@ -245,16 +244,16 @@ namespace Fence.Pages
             try
             {
                 base.Invoke(new Action(() => {
-                    FilterClass class2 = new FilterClass();
-                    class2.Init();
+                    FilterClass filter = new FilterClass();
+                    filter.Init();
                     // A valid license resets the filter, and any other license state disables it.
                     if (AppData.LicenseValid)
                     {
-                        class2.ResetFilter();
+                        filter.ResetFilter();
                     }
                     else
                     {
-                        class2.DisableFilter();
+                        filter.DisableFilter();
                     }
                     this.DrawTrayIcon();
                     if (base.Visible)
@@ -264,7 +263,7 @@ namespace Fence.Pages
                         // checked and is invalid.
                         this.ShowActivationForm(false);
                     }
-                    class2.Disconect();
+                    filter.Disconect();
                 }));
             }
             catch (Exception)
@@ -304,7 +303,7 @@ namespace Fence.Pages
 
         private void AppData_TerminsUpdated(object sender, EventArgs e)
         {
-            base.Invoke(new Action(() => this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200001, Fence.Properties.Resources.S102000, ToolTipIcon.Info)));
+            base.Invoke(new Action(() => this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200001, Fence.Properties.Resources.S102000, ToolTipIcon.Info)));
         }
 
         /// <summary>
@@ -314,9 +313,9 @@ namespace Fence.Pages
         private void AppData_UIOpened(object sender, EventArgs e)
         {
             base.Invoke(new Action(delegate {
-                FilterClass class2 = new FilterClass();
-                class2.Init();
-                if (class2.IsAppRegistered())
+                FilterClass filter = new FilterClass();
+                filter.Init();
+                if (filter.IsAppRegistered())
                 {
                     if (base.Visible)
                     {
@@ -327,7 +326,7 @@ namespace Fence.Pages
                         this.OpenWelcomePopup();
                     }
                 }
-                class2.Disconect();
+                filter.Disconect();
             }));
         }
 
@@ -380,7 +379,7 @@ namespace Fence.Pages
                     }
                     else
                     {
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, string.Format(Fence.Properties.Resources.S200502, updateInfo.Version), ToolTipIcon.Info);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, string.Format(Fence.Properties.Resources.S200502, updateInfo.Version), ToolTipIcon.Info);
                     }
                     break;
 
@@ -393,7 +392,7 @@ namespace Fence.Pages
                         {
                             App.Block(true);
                         }
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200509, ToolTipIcon.Warning);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200509, ToolTipIcon.Warning);
                         try
                         {
                             Updater.RunUpdate(updateInfo);
@@ -427,7 +426,7 @@ namespace Fence.Pages
                     }
                     else
                     {
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200508, ToolTipIcon.Info);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200508, ToolTipIcon.Info);
                     }
                     // Restores the status text that Updater_ProgressChanged replaced with download
                     // progress.
@@ -439,11 +438,11 @@ namespace Fence.Pages
                 switch (updateState)
                 {
                     case UpdateState.Downloading:
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, string.Format(updateInfo.IsCritical ? Fence.Properties.Resources.S200511 : Fence.Properties.Resources.S200504, updateInfo.Version), ToolTipIcon.Info);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, string.Format(updateInfo.IsCritical ? Fence.Properties.Resources.S200511 : Fence.Properties.Resources.S200504, updateInfo.Version), ToolTipIcon.Info);
                         break;
 
                     case UpdateState.DownloadError:
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200505, ToolTipIcon.Error);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200505, ToolTipIcon.Error);
                         try
                         {
                             // Stored update info is reset to empty and cancelled. A local database
@@ -456,7 +455,7 @@ namespace Fence.Pages
                         break;
 
                     case UpdateState.Error:
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200506, ToolTipIcon.Error);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, Fence.Properties.Resources.S200506, ToolTipIcon.Error);
                         try
                         {
                             LocalDB.SetUpdateInfo(UpdateInfo.Empty, UpdateState.Cancelled);
@@ -467,7 +466,7 @@ namespace Fence.Pages
                         break;
 
                     case UpdateState.Cancelled:
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S200500, string.Format(Fence.Properties.Resources.S200503, updateInfo.Version), ToolTipIcon.Warning);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S200500, string.Format(Fence.Properties.Resources.S200503, updateInfo.Version), ToolTipIcon.Warning);
                         break;
                 }
             }
@@ -577,7 +576,7 @@ namespace Fence.Pages
                     if (!AppData.IsFilterServerAvailable)
                     {
                         this.ni.Icon = Fence.Properties.Resources.ICON_ERROR;
-                        this.ni.ShowBalloonTip(0x1388, Fence.Properties.Resources.S100306, Fence.Properties.Resources.S100307, ToolTipIcon.Error);
+                        this.ni.ShowBalloonTip(TRAY_TIP_TIME, Fence.Properties.Resources.S100306, Fence.Properties.Resources.S100307, ToolTipIcon.Error);
                         this.ni.Tag = 0;
                     }
                 }
@@ -599,19 +598,19 @@ namespace Fence.Pages
                 {
                     if (this.CheckLicensForfsWork())
                     {
-                        StopFilterVariant none = StopFilterVariant.None;
+                        StopFilterVariant variant = StopFilterVariant.None;
                         using (StopFilter filter = new StopFilter())
                         {
                             // The dialog is right-aligned with the switch and placed 28 px
                             // (STOPFILTER_POPUP_MARGIN) below it. For example, form Left 200,
                             // switch Right 600 and dialog width 300 give Left 500.
                             filter.Left = (App.MainForm.Left + this.fsWork.Right) - filter.Width;
-                            filter.Top = ((App.MainForm.Top + this.pLogo.Top) + this.fsWork.Bottom) + 0x1c;
+                            filter.Top = ((App.MainForm.Top + this.pLogo.Top) + this.fsWork.Bottom) + STOPFILTER_POPUP_MARGIN;
                             filter.ShowDialog();
-                            none = filter.ChoosedVariant;
+                            variant = filter.ChoosedVariant;
                             filter.Close();
                         }
-                        if (none == StopFilterVariant.None)
+                        if (variant == StopFilterVariant.None)
                         {
                             this.fsWork.SetState(SwitchState.On);
                         }
@@ -920,7 +919,7 @@ namespace Fence.Pages
         /// </summary>
         public void ShowToast(bool reminer, string line1, string line2 = null)
         {
-            this.ni.ShowBalloonTip(0x1388, line1, line2, ToolTipIcon.Error);
+            this.ni.ShowBalloonTip(TRAY_TIP_TIME, line1, line2, ToolTipIcon.Error);
         }
         private void Main_VisibleChanged(object sender, EventArgs e)
         {
