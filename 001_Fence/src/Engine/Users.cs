@@ -120,8 +120,8 @@ namespace Fence.Engine
                 AgentSearcher.PropertiesToLoad.Add("objectSid");
                 AgentSearcher.PropertiesToLoad.Add("userAccountControl");
 
-                SearchResultCollection Rezik = AgentSearcher.FindAll();
-                foreach (SearchResult sr in Rezik)
+                SearchResultCollection results = AgentSearcher.FindAll();
+                foreach (SearchResult sr in results)
                 {
                     DirectoryEntry de = sr.GetDirectoryEntry();
                     UserInfo ui = new UserInfo((string)de.Properties["sAMAccountName"].Value);
@@ -167,10 +167,10 @@ namespace Fence.Engine
 
                         foreach (ManagementObject account in searcher.Get())
                         {
-                            var list = new UserInfo((string)account["Name"]);
-                            list.SID = (string)account["SID"];
-                            list.Disabled = (bool)account["Disabled"];
-                            UserList.Add(list);
+                            var user = new UserInfo((string)account["Name"]);
+                            user.SID = (string)account["SID"];
+                            user.Disabled = (bool)account["Disabled"];
+                            UserList.Add(user);
                         }
                     }
                     _CACHE_LOCAL_USERS = UserList;

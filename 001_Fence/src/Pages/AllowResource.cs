@@ -88,18 +88,18 @@ namespace Fence.Pages
             ep.SetIconPadding(tPassword, 3);
             lWrongPassword.Text = string.Empty;
             
-            bool isDelete;
+            bool isCorrect;
             if (string.IsNullOrEmpty(tPassword.Text))
             {
                 ep.SetError(tPassword, Properties.Resources.S100400);   // Не указан пароль
                 lWrongPassword.Text = Properties.Resources.S100400;
                 err = true;
             }
-            else if (!AppData.CheckPassword(tPassword.Text, out isDelete))
+            else if (!AppData.CheckPassword(tPassword.Text, out isCorrect))
             {
                 err = true;
             }
-            else if (!isDelete)
+            else if (!isCorrect)
             {
                 ep.SetError(tPassword, Properties.Resources.S100407);   // Неверный пароль
                 lWrongPassword.Text = Properties.Resources.S100407;

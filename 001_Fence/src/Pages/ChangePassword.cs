@@ -48,18 +48,18 @@ namespace Fence.Pages
             lWrongOldPassword.Text = string.Empty;
             lWrongNewPassword.Text = string.Empty;
             lWrongNewConfirmPassword.Text = string.Empty;
-            bool done;
+            bool isCorrect;
             if (string.IsNullOrEmpty(tOldPassword.Text))
             {
                 lWrongOldPassword.Text = Properties.Resources.S100000;
                 ep.SetError(tOldPassword, Properties.Resources.S100000);
                 error = true;
             }
-            else if (Engine.Modules.AppData.CheckPassword(tOldPassword.Text, out done) == false)
+            else if (Engine.Modules.AppData.CheckPassword(tOldPassword.Text, out isCorrect) == false)
             {
                 error = true;
             }
-            else if (done == false)
+            else if (isCorrect == false)
             {
                 lWrongOldPassword.Text = Properties.Resources.S100001;
                 ep.SetError(tOldPassword, Properties.Resources.S100001);

@@ -113,10 +113,10 @@ namespace Fence.Pages
             }
             else
             {
-                bool r;
-                if (AppData.CheckPassword(tPassword.Text, out r))
+                bool isCorrect;
+                if (AppData.CheckPassword(tPassword.Text, out isCorrect))
                 {
-                    if (!r)
+                    if (!isCorrect)
                     {
                         lWrongPassword.Text = Properties.Resources.S100407;
                         ep.SetError(tPassword, Properties.Resources.S100407);

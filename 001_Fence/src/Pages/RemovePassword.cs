@@ -65,9 +65,9 @@ namespace Fence.Pages
             }
             else
             {
-                bool mb;
-                // Approval needs both a true return and mb set to true.
-                if (!Engine.Modules.AppData.CheckPasswordWithoutErrorMessage(tPassword.Text, out mb) || !mb)
+                bool isCorrect;
+                // Approval needs both a true return and isCorrect set to true.
+                if (!Engine.Modules.AppData.CheckPasswordWithoutErrorMessage(tPassword.Text, out isCorrect) || !isCorrect)
                 {
                     lWrongPassword.Text = Properties.Resources.S100407;
                     ep.SetError(tPassword, Properties.Resources.S100407);
