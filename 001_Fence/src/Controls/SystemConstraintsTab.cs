@@ -255,13 +255,13 @@ namespace Fence.Controls
             switch (access)
             {
                 case DevicesAccess.ALL_BLOCK:
-                    node.SelectedImageIndex = node.ImageIndex = 0;
+                    node.SelectedImageIndex = node.ImageIndex = IMAGE_ALLBLOCK;
                     break;
                 case DevicesAccess.ALLOW:
-                    node.SelectedImageIndex = node.ImageIndex = 2;
+                    node.SelectedImageIndex = node.ImageIndex = IMAGE_ALLOW;
                     break;
                 case DevicesAccess.ONE_BLOCK:
-                    node.SelectedImageIndex = node.ImageIndex = 1;
+                    node.SelectedImageIndex = node.ImageIndex = IMAGE_ONEBLOCK;
                     break;
             }
 
@@ -469,25 +469,25 @@ namespace Fence.Controls
             {
                 switch (info.Id)
                 {
-                    case 1:
+                    case AppData.SYSTEM_CONSTRAINTS_TASKMNG_ID:
                         fsTaskMngr.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
-                    case 6:
+                    case AppData.SYSTEM_CONSTRAINTS_SEARCH_ID:
                         fsSearch.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
-                    case 7:
+                    case AppData.SYSTEM_CONSTRAINTS_CONCEAL_ID:
                         fsConcealMode.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
-                    case 4:
+                    case AppData.SYSTEM_CONSTRAINTS_CONTROLPANEL_ID:
                         fsControlPanel.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
-                    case 2:
+                    case AppData.SYSTEM_CONSTRAINTS_NETWORK_ID:
                         fsNetwork.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
-                    case 3:
+                    case AppData.SYSTEM_CONSTRAINTS_REGEDIT_ID:
                         fsRegEdit.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
-                    case 5:
+                    case AppData.SYSTEM_CONSTRAINTS_RUNPROGRAMM_ID:
                         fsRunFromStart.State = info.IsChecked ? SwitchState.On : SwitchState.Off;
                         break;
                 }
@@ -523,37 +523,37 @@ namespace Fence.Controls
 
         private void fsConcealMode_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(7, fsConcealMode);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_CONCEAL_ID, fsConcealMode);
         }
 
         private void fsControlPanel_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(4, fsControlPanel);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_CONTROLPANEL_ID, fsControlPanel);
         }
 
         private void fsRunFromStart_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(5, fsRunFromStart);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_RUNPROGRAMM_ID, fsRunFromStart);
         }
 
         private void fsSearch_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(6, fsSearch);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_SEARCH_ID, fsSearch);
         }
 
         private void fsNetwork_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(2, fsNetwork);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_NETWORK_ID, fsNetwork);
         }
 
         private void fsTaskMngr_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(1, fsTaskMngr);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_TASKMNG_ID, fsTaskMngr);
         }
 
         private void fsRegEdit_CheckedChanged(object sender, EventArgs e)
         {
-            fsCheckedChanged(3, fsRegEdit);
+            fsCheckedChanged(AppData.SYSTEM_CONSTRAINTS_REGEDIT_ID, fsRegEdit);
         }
 
         /// <summary>

@@ -296,7 +296,7 @@ namespace Fence.Engine.Modules
                     statusText = Properties.Resources.S100300 + " " + (minutes == 0
                         ? Properties.Resources.S100305
                         : string.Format(Properties.Resources.S100302,
-                            (minutes == -1
+                            (minutes == FilterClass.STOP_UNTIL_RESET_OPTION
                                 ? Properties.Resources.S100303 
                                 : time.AddMinutes(minutes).ToString("g"))));
                 }

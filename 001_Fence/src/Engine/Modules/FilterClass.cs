@@ -640,46 +640,46 @@ namespace Fence.Engine.Modules
         {
             this.SafeManagerInvoker(() =>
             {
-                // The ids 1 to 7 here must match the cases in SaveSystemToolsItemsState; each id
+                // The ids here must match the cases in SaveSystemToolsItemsState; each id
                 // picks the setter for its tool. The titles are empty and only the description is
                 // shown.
-                SwitchItemInfo item = new SwitchItemInfo(1, "", root) {
+                SwitchItemInfo item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_TASKMNG_ID, "", root) {
                     Description = Resources.S903001
                 };
                 item.Check(_systemProperty.GetBlockTaskManager(policyId));
                 item.SaveInitialState();
                 root.Kids.Add(item);
-                item = new SwitchItemInfo(3, "", root) {
+                item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_REGEDIT_ID, "", root) {
                     Description = Resources.S903002
                 };
                 item.Check(_systemProperty.GetBlockRegistryEditor(policyId));
                 item.SaveInitialState();
                 root.Kids.Add(item);
-                item = new SwitchItemInfo(5, "", root) {
+                item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_RUNPROGRAMM_ID, "", root) {
                     Description = Resources.S903003
                 };
                 item.Check(_systemProperty.GetBlockRunProgram(policyId));
                 item.SaveInitialState();
                 root.Kids.Add(item);
-                item = new SwitchItemInfo(6, "", root) {
+                item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_SEARCH_ID, "", root) {
                     Description = Resources.S903004
                 };
                 item.Check(_systemProperty.GetBlockStartSearch(policyId));
                 item.SaveInitialState();
                 root.Kids.Add(item);
-                item = new SwitchItemInfo(2, "", root) {
+                item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_NETWORK_ID, "", root) {
                     Description = Resources.S903005
                 };
                 item.Check(_systemProperty.GetBlockNetwork(policyId));
                 item.SaveInitialState();
                 root.Kids.Add(item);
-                item = new SwitchItemInfo(4, "", root) {
+                item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_CONTROLPANEL_ID, "", root) {
                     Description = Resources.S903006
                 };
                 item.Check(_systemProperty.GetBlockControlPanel(policyId));
                 item.SaveInitialState();
                 root.Kids.Add(item);
-                item = new SwitchItemInfo(7, "", root) {
+                item = new SwitchItemInfo(AppData.SYSTEM_CONSTRAINTS_CONCEAL_ID, "", root) {
                     Description = Resources.S903008
                 };
                 item.Check(this.GetConcealMode(policyId));
@@ -701,33 +701,33 @@ namespace Fence.Engine.Modules
                         bool isOn = item.State == SwitchState.On;
                         switch (item.Id)
                         {
-                            case 1:
+                            case AppData.SYSTEM_CONSTRAINTS_TASKMNG_ID:
                                 this.BlockTaskManager(policyId, isOn);
                                 break;
 
-                            case 3:
+                            case AppData.SYSTEM_CONSTRAINTS_REGEDIT_ID:
                                 this.BlockRegistryEditor(policyId, isOn);
                                 break;
 
-                            case 5:
+                            case AppData.SYSTEM_CONSTRAINTS_RUNPROGRAMM_ID:
                                 this.BlockRunProgram(policyId, isOn);
                                 break;
 
-                            case 6:
+                            case AppData.SYSTEM_CONSTRAINTS_SEARCH_ID:
                                 this.BlockStartSearch(policyId, isOn);
                                 break;
 
-                            case 2:
+                            case AppData.SYSTEM_CONSTRAINTS_NETWORK_ID:
                                 this.BlockNetwork(policyId, isOn);
                                 break;
 
-                            case 4:
+                            case AppData.SYSTEM_CONSTRAINTS_CONTROLPANEL_ID:
                                 this.BlockControlPanel(policyId, isOn);
                                 break;
 
-                            // Besides the policy, id 7 also updates the application-wide
+                            // Besides the policy, the conceal mode id also updates the application-wide
                             // ConcealMode flag.
-                            case 7:
+                            case AppData.SYSTEM_CONSTRAINTS_CONCEAL_ID:
                                 AppData.ConcealMode = isOn;
                                 this.SetConcealMode(AppData.SelectedPolicy.Id, isOn);
                                 break;
