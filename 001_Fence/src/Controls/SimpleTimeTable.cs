@@ -720,15 +720,13 @@ namespace Fence.Controls
         /// <param name="pt">Точка</param>
         /// <returns>Номер области, в которой лежит указанная точка или int.MinValue если точка лежит вне любых ближе описанных областей</returns>
         protected virtual int RecongnizeArea(Point pt) {
-            int nValue;
             // The first polygon in dictionary enumeration order that contains the point wins.
             // Neighbours are kept a pixel or two apart (hour 1 ends at x 124, hour 0 starts at
             // 126), so a click in a gap returns int.MinValue. Edge points count as inside, so
             // touching polygons would both match.
             foreach (KeyValuePair<int, Point[]> item in m_Cells) {
                 if (IsPointInQuadrangle(item.Value, pt)) {
-                    nValue = item.Key;
-                    return nValue;
+                    return item.Key;
                 }
             }
             return int.MinValue;

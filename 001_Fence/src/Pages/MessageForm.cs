@@ -68,8 +68,7 @@ namespace Fence.Pages
             this.Width = rx;
 
 
-            int ry = MinimumSize.Height + lText.Height - lText.MinimumSize.Height;
-            this.Height = ry;
+            this.Height = MinimumSize.Height + lText.Height - lText.MinimumSize.Height;
 
 
             // если иконка не показывается, то отодвигаем влево текст

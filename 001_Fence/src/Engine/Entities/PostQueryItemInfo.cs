@@ -15,8 +15,7 @@ namespace Fence.Engine.Entities
 
         public override object Clone(SwitchItemInfo parent)
         {
-            PostQueryItemInfo clone = new PostQueryItemInfo(parent);
-            return clone;
+            return new PostQueryItemInfo(parent);
         }
 
         public override void Check(bool Checked)

@@ -480,10 +480,9 @@ namespace Fence.Engine.Modules
                 foreach (CategoryInfo info in list)
                 {
                     SwitchItemInfo item = new SwitchItemInfo(info.Id, info.Name, root);
-                    CategoryInfo cat = info;
                     // A category is shown checked (blocked) unless the policy's allowed list
                     // contains it.
-                    item.Check(!allowedCategories.Exists(c => c.Id == cat.Id));
+                    item.Check(!allowedCategories.Exists(c => c.Id == info.Id));
                     item.SaveInitialState();
                     root.Kids.Add(item);
                 }
@@ -568,15 +567,14 @@ namespace Fence.Engine.Modules
                 foreach (CategoryInfo info in list)
                 {
                     SwitchItemInfo item = new SwitchItemInfo(info.Id, info.Name, root);
-                    CategoryInfo cat = info;
-                    item.Check(!allowedCategories.Exists(c => c.Id == cat.Id));
+                    item.Check(!allowedCategories.Exists(c => c.Id == info.Id));
                     item.SaveInitialState();
                     root.Kids.Add(item);
                 }
             });
             // Sorting happens after the invoker returns, by title, case-sensitively. This sort is
             // absent from FillIllegalCategories.
-            root.Kids.Sort((Comparison<SwitchItemInfo>) ((cat1, cat2) => string.Compare(cat1.Title, cat2.Title, false)));
+            root.Kids.Sort((cat1, cat2) => string.Compare(cat1.Title, cat2.Title, false));
         }
 
         public void FillOtherCategories(Guid policyId, SwitchItemInfo root)
@@ -633,7 +631,7 @@ namespace Fence.Engine.Modules
                     }
                 }
             });
-            root.Kids.Sort((Comparison<SwitchItemInfo>) ((cat1, cat2) => string.Compare(cat1.Title, cat2.Title, false)));
+            root.Kids.Sort((cat1, cat2) => string.Compare(cat1.Title, cat2.Title, false));
         }
 
         public void FillSystemToolsSettings(Guid policyId, SwitchItemInfo root)

@@ -244,7 +244,7 @@ namespace Fence.Engine.Modules
             }
             set
             {
-                _db.Tables["Properties"].Select("name = 'PasswordCache'")[0]["value"] = value != null ? (object)value : (object)DBNull.Value;
+                _db.Tables["Properties"].Select("name = 'PasswordCache'")[0]["value"] = value != null ? (object)value : DBNull.Value;
                 Save();
             }
         }
@@ -625,9 +625,7 @@ namespace Fence.Engine.Modules
             }
 
 
-            bool isWritePermitted = !writeDenied && writeAllowed;
-
-            return isWritePermitted;
+            return !writeDenied && writeAllowed;
         }
     }
 }
