@@ -145,9 +145,9 @@ namespace Fence.Controls
                     // The hour label sits on the right edge of each 6-hour block. For example,
                     // EndSecond 21600 gives 21600/21600*6 = "6", drawn at x = 27 + 19*6 = 141 when
                     // j is 6.
-                    if (i == 0 && j > 0 && GetCellAt(i, j - 1).EndSecond % (SEPARATE_EACH_HOURS * 60 * 60) == 0)
+                    if (i == 0 && j > 0 && GetCellAt(i, j - 1).EndSecond % (SEPARATE_EACH_HOURS * CELL_SECONDS) == 0)
                     {
-                        string sHeader = Convert.ToString(GetCellAt(i, j - 1).EndSecond / (SEPARATE_EACH_HOURS * 60 * 60) * SEPARATE_EACH_HOURS);
+                        string sHeader = Convert.ToString(GetCellAt(i, j - 1).EndSecond / (SEPARATE_EACH_HOURS * CELL_SECONDS) * SEPARATE_EACH_HOURS);
                         SizeF szHeader = grfx.MeasureString(sHeader, fSegoeUIBold);
 
                         grfx.DrawString(sHeader, fSegoeUIBold, bsText,
@@ -426,12 +426,12 @@ namespace Fence.Controls
                     if (GetCellAt(Cell.DayByOrder, Cell.Number + 1).Selected == true)
                         return new Pen(Color.FromArgb(Enabled ? 255 : DISABLED_COLOR_ALPHA, m_CheckedCellBorderColor));
                     else
-                        if ((Cell.EndSecond) % (SEPARATE_EACH_HOURS * 60 * 60) == 0)
+                        if ((Cell.EndSecond) % (SEPARATE_EACH_HOURS * CELL_SECONDS) == 0)
                             return new Pen(Color.FromArgb(Enabled ? 255 : DISABLED_COLOR_ALPHA, m_SeparatorBorderColor));
                         else
                             return new Pen(Color.FromArgb(Enabled ? 255 : DISABLED_COLOR_ALPHA, m_BorderColor));
                 default:
-                    if ((Cell.EndSecond) % (SEPARATE_EACH_HOURS * 60 * 60) == 0)
+                    if ((Cell.EndSecond) % (SEPARATE_EACH_HOURS * CELL_SECONDS) == 0)
                         return new Pen(Color.FromArgb(Enabled ? 255 : DISABLED_COLOR_ALPHA, m_SeparatorBorderColor));
                     else
                         return new Pen(Color.FromArgb(Enabled ? 255 : DISABLED_COLOR_ALPHA, m_BorderColor));

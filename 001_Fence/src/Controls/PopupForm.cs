@@ -66,23 +66,23 @@ namespace Fence.Controls
             Rectangle bounds = this.m_taskbar.Bounds;
             if (bounds.Right < Screen.PrimaryScreen.Bounds.Width)
             {
-                base.Left = bounds.Right + 1;
-                base.Top = (bounds.Bottom - base.Height) - 1;
+                base.Left = bounds.Right + TRAY_POPUP_MARGIN;
+                base.Top = (bounds.Bottom - base.Height) - TRAY_POPUP_MARGIN;
             }
             else if (bounds.Bottom < Screen.PrimaryScreen.Bounds.Height)
             {
-                base.Left = (bounds.Right - base.Width) - 1;
-                base.Top = bounds.Bottom + 1;
+                base.Left = (bounds.Right - base.Width) - TRAY_POPUP_MARGIN;
+                base.Top = bounds.Bottom + TRAY_POPUP_MARGIN;
             }
             else if (bounds.Left > 0)
             {
-                base.Left = (bounds.Left - base.Width) - 1;
-                base.Top = (bounds.Bottom - base.Height) - 1;
+                base.Left = (bounds.Left - base.Width) - TRAY_POPUP_MARGIN;
+                base.Top = (bounds.Bottom - base.Height) - TRAY_POPUP_MARGIN;
             }
             else
             {
-                base.Left = (bounds.Right - base.Width) - 1;
-                base.Top = (bounds.Top - base.Height) - 1;
+                base.Left = (bounds.Right - base.Width) - TRAY_POPUP_MARGIN;
+                base.Top = (bounds.Top - base.Height) - TRAY_POPUP_MARGIN;
             }
         }
 
