@@ -30,10 +30,10 @@ namespace Fence.Pages
 
         public void FillForm(string resource, List<CategoryInfo> categories, string userSid)
         {
-            FilterClass fl = new FilterClass();
-            fl.Init();
+            FilterClass filter = new FilterClass();
+            filter.Init();
             
-            _policy = fl.GetPolicyByUserSid(userSid);
+            _policy = filter.GetPolicyByUserSid(userSid);
 
             lResource.Text = _resource = resource;
 
@@ -73,13 +73,13 @@ namespace Fence.Pages
                 rbUnlockForever.Enabled = true;                
             }
             
-            fl.Disconect();
+            filter.Disconect();
         }
 
         private void bOK_Click(object sender, EventArgs e)
         {
-            FilterClass fl = new FilterClass();
-            fl.Init();
+            FilterClass filter = new FilterClass();
+            filter.Init();
 
             bool err = false;
 
@@ -110,7 +110,7 @@ namespace Fence.Pages
 
             // The host is taken off the block list before it is added to the allow list. This call
             // is outside the try, so a FilterException here is not caught.
-            fl.RemoveBlackHost(_policy.Id, _resource);
+            filter.RemoveBlackHost(_policy.Id, _resource);
 
             // Defaults to Forever, and each later check overrides it. Only one radio button is
             // expected to be checked.
@@ -124,7 +124,7 @@ namespace Fence.Pages
 
             try
             {
-                fl.AddWhiteHost(_policy.Id, _resource, period);
+                filter.AddWhiteHost(_policy.Id, _resource, period);
 
                 AppData.SendPolicyUpdatedEvent();
 
@@ -161,7 +161,7 @@ namespace Fence.Pages
                 MessageForm.Show(Properties.Resources.S901913, Properties.Resources.S200000, MessageFormIcon.Error, MessageFormButtons.OK);
             }
 
-            fl.Disconect();
+            filter.Disconect();
 
             Close();
 

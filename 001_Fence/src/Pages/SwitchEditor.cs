@@ -52,16 +52,16 @@ namespace Fence.Pages
                 MessageForm.Show(Fence.Properties.Resources.S901600, Fence.Properties.Resources.S901500, MessageFormIcon.Warning);
                 return;
             }
-            FilterClass fo = new FilterClass();
-            fo.Init();
+            FilterClass filter = new FilterClass();
+            filter.Init();
             if (_item != null)
             {
                 this._item.Title = tName.Text.Trim();
-                fo.UpdateFileGroup(this._item);
+                filter.UpdateFileGroup(this._item);
             }
             else
             {
-                _item = fo.CreateFileGroup(AppData.DownloadFilesRoot, tName.Text.Trim());
+                _item = filter.CreateFileGroup(AppData.DownloadFilesRoot, tName.Text.Trim());
                 // Checked before SaveInitialState so the new group's checked state counts as its
                 // starting state.
                 _item.Check(true);
@@ -69,7 +69,7 @@ namespace Fence.Pages
             }
             // Only reached after a save; closing by Cancel leaves this false.
             _isItemChanged = true;
-            fo.Disconect();
+            filter.Disconect();
             this.Close();
         }
     }

@@ -319,17 +319,17 @@ namespace Fence.Pages
             }
 
             // Both calls also take the item out of its parent's kids.
-            FilterClass fo = new FilterClass();
-            fo.Init();
+            FilterClass filter = new FilterClass();
+            filter.Init();
             if (IsGroupList)
             {
-                fo.DeleteFileGroup(kid);
+                filter.DeleteFileGroup(kid);
             }
             else
             {
-                fo.DeleteFileExtension(kid);
+                filter.DeleteFileExtension(kid);
             }
-            fo.Disconect();
+            filter.Disconect();
 
             if (kid == _editedExtension)
             {
@@ -354,23 +354,23 @@ namespace Fence.Pages
                 return;
             }
 
-            FilterClass fo = new FilterClass();
-            fo.Init();
+            FilterClass filter = new FilterClass();
+            filter.Init();
             if (_editedExtension != null)
             {
                 _editedExtension.Title = tExtension.Text.Trim();
                 _editedExtension.Description = tExtDescription.Text.Trim();
-                fo.UpdateFileExtension(_editedExtension);
+                filter.UpdateFileExtension(_editedExtension);
             }
             else
             {
-                SwitchItemInfo extension = fo.CreateFileExtension(_item, tExtension.Text.Trim(), tExtDescription.Text.Trim());
+                SwitchItemInfo extension = filter.CreateFileExtension(_item, tExtension.Text.Trim(), tExtDescription.Text.Trim());
                 // Blocked from the start, as a new group is in SwitchEditor: no policy lists the
                 // new extension as allowed yet.
                 extension.Check(true);
                 extension.SaveInitialState();
             }
-            fo.Disconect();
+            filter.Disconect();
 
             ResetExtensionInput();
             FillItems();
