@@ -405,8 +405,8 @@ namespace Fence.Controls
                     kids.Sort((a, b) => a.Name.Length.CompareTo(b.Name.Length));
 
                     // Находим ближайшего предка
-                    var lastKids = kids.FindLast(p => node.Name.Contains(p.Name));
-                    AddChildNode(node, lastKids);
+                    var nearestParent = kids.FindLast(p => node.Name.Contains(p.Name));
+                    AddChildNode(node, nearestParent);
                 }
                 else
                 {

@@ -212,29 +212,29 @@ namespace Fence.Engine.Modules
             SwitchItemInfo root = null;
             this.SafeManagerInvoker(() =>
             {
-                bool flag = false;
+                bool found = false;
                 // The file group has to be found by walking the enumerator, because the engine is
                 // looked up by id this way.
-                IEnumFileTypes types2 = this._mng.EnumerateFileTypes();
-                IFileTypes types = types2.Next();
+                IEnumFileTypes enumTypes = this._mng.EnumerateFileTypes();
+                IFileTypes types = enumTypes.Next();
                 while (types != null)
                 {
                     if (types.ID == fileGroup.Id)
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
-                    types = types2.Next();
+                    types = enumTypes.Next();
                 }
                 // An unknown file group id is an error, not a silent no-op.
-                if (!flag)
+                if (!found)
                 {
                     throw new InvalidOperationException(string.Format("Cannot find specified file group with ID{0}.", fileGroup.Id));
                 }
-                IExtension extension2 = types.AddExtension(extension, description);
+                IExtension added = types.AddExtension(extension, description);
                 // The new extension inherits the group's editability, and its id and name come
                 // from the engine.
-                root = new SwitchItemInfo(SwitchItemType.DownloadFiles, extension2.ID, extension2.Name, extension2.Description, fileGroup);
+                root = new SwitchItemInfo(SwitchItemType.DownloadFiles, added.ID, added.Name, added.Description, fileGroup);
                 root.IsEditable = fileGroup.IsEditable;
                 fileGroup.Kids.Add(root);
             });
@@ -259,19 +259,19 @@ namespace Fence.Engine.Modules
         {
             this.SafeManagerInvoker(() =>
             {
-                bool flag = false;
-                IEnumFileTypes types2 = this._mng.EnumerateFileTypes();
-                IFileTypes types = types2.Next();
+                bool found = false;
+                IEnumFileTypes enumTypes = this._mng.EnumerateFileTypes();
+                IFileTypes types = enumTypes.Next();
                 while (types != null)
                 {
                     if (types.ID == extension.Parent.Id)
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
-                    types = types2.Next();
+                    types = enumTypes.Next();
                 }
-                if (!flag)
+                if (!found)
                 {
                     throw new InvalidOperationException(string.Format("Cannot find specified file group with ID{0}.", extension.Parent.Id));
                 }
@@ -297,19 +297,19 @@ namespace Fence.Engine.Modules
         {
             this.SafeManagerInvoker(() =>
             {
-                bool flag = false;
-                IEnumFileTypes types2 = this._mng.EnumerateFileTypes();
-                IFileTypes types = types2.Next();
+                bool found = false;
+                IEnumFileTypes enumTypes = this._mng.EnumerateFileTypes();
+                IFileTypes types = enumTypes.Next();
                 while (types != null)
                 {
                     if (types.ID == item.Id)
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
-                    types = types2.Next();
+                    types = enumTypes.Next();
                 }
-                if (!flag)
+                if (!found)
                 {
                     throw new InvalidOperationException(string.Format("Cannot find specified file group with ID{0}.", item.Id));
                 }
@@ -321,19 +321,19 @@ namespace Fence.Engine.Modules
         {
             this.SafeManagerInvoker(() =>
             {
-                bool flag = false;
-                IEnumFileTypes types2 = this._mng.EnumerateFileTypes();
-                IFileTypes types = types2.Next();
+                bool found = false;
+                IEnumFileTypes enumTypes = this._mng.EnumerateFileTypes();
+                IFileTypes types = enumTypes.Next();
                 while (types != null)
                 {
                     if (types.ID == item.Parent.Id)
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
-                    types = types2.Next();
+                    types = enumTypes.Next();
                 }
-                if (!flag)
+                if (!found)
                 {
                     // This message reports the extension's id even though the group lookup is what
                     // failed.
@@ -341,17 +341,17 @@ namespace Fence.Engine.Modules
                 }
                 IEnumExtension extensions = types.EnumerateExtension();
                 IExtension extension = extensions.Next();
-                flag = false;
+                found = false;
                 while (extension != null)
                 {
                     if (extension.ID == item.Id)
                     {
-                        flag = true;
+                        found = true;
                         break;
                     }
                     extension = extensions.Next();
                 }
-                if (!flag)
+                if (!found)
                 {
                     throw new InvalidOperationException(string.Format("Cannot find specified file extension with ID{0}.", item.Id));
                 }
@@ -380,40 +380,40 @@ namespace Fence.Engine.Modules
         {
             this.SafeManagerInvoker(() =>
             {
-                IEnumFileTypes types = this._mng.EnumerateFileTypes();
-                for (IFileTypes types2 = types.Next(); types2 != null; types2 = types.Next())
+                IEnumFileTypes enumTypes = this._mng.EnumerateFileTypes();
+                for (IFileTypes types = enumTypes.Next(); types != null; types = enumTypes.Next())
                 {
-                    SwitchItemInfo info = new SwitchItemInfo(types2.ID, types2.Name, root)
+                    SwitchItemInfo info = new SwitchItemInfo(types.ID, types.Name, root)
                     {
                         IsEditable = root.IsEditable,
                         ItemType = root.ItemType
                     };
                     root.Kids.Add(info);
-                    IEnumExtension extension = types2.EnumerateExtension();
-                    for (IExtension extension2 = extension.Next(); extension2 != null; extension2 = extension.Next())
+                    IEnumExtension enumExtensions = types.EnumerateExtension();
+                    for (IExtension extension = enumExtensions.Next(); extension != null; extension = enumExtensions.Next())
                     {
-                        SwitchItemInfo info2 = new SwitchItemInfo(extension2.ID, extension2.Name, extension2.Description, info)
+                        SwitchItemInfo extensionInfo = new SwitchItemInfo(extension.ID, extension.Name, extension.Description, info)
                         {
                             IsEditable = info.IsEditable,
                             ItemType = info.ItemType
                         };
-                        info2.Check(true);
-                        info2.SaveInitialState();
-                        info.Kids.Add(info2);
+                        extensionInfo.Check(true);
+                        extensionInfo.SaveInitialState();
+                        info.Kids.Add(extensionInfo);
                     }
                 }
-                IEnumExtension extension3 = this.GetPolicy(policyId).EnumerateExtension();
-                for (IExtension extension4 = extension3.Next(); extension4 != null; extension4 = extension3.Next())
+                IEnumExtension policyExtensions = this.GetPolicy(policyId).EnumerateExtension();
+                for (IExtension policyExtension = policyExtensions.Next(); policyExtension != null; policyExtension = policyExtensions.Next())
                 {
-                    int iD = extension4.ID;
+                    int extensionId = policyExtension.ID;
                     for (int i = 0; i < root.Kids.Count; i++)
                     {
                         for (int j = 0; j < root.Kids[i].Kids.Count; j++)
                         {
-                            // An extension listed in the policy is allowed, so its switch is shown
+                            // An enumExtensions listed in the policy is allowed, so its switch is shown
                             // unchecked. All extensions start checked in the first pass, so
                             // anything not listed stays blocked.
-                            if (root.Kids[i].Kids[j].Id == iD)
+                            if (root.Kids[i].Kids[j].Id == extensionId)
                             {
                                 root.Kids[i].Kids[j].Check(false);
                                 root.Kids[i].Kids[j].SaveInitialState();
@@ -463,20 +463,20 @@ namespace Fence.Engine.Modules
             {
                 System.Collections.Generic.List<CategoryInfo> list = new System.Collections.Generic.List<CategoryInfo>();
                 System.Collections.Generic.List<CategoryInfo> allowedCategories = this.GetAllowedCategories(policyId);
-                ICategory standartCategories = this._mng.GetStandartCategories(StandartCategories.cUnclassifiednessWAB);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cGamblingAndLotteries);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cWeapons);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cAdultContent);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cViolenceWC);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cTelephones);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cNetwork);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
+                ICategory standartCategory = this._mng.GetStandartCategories(StandartCategories.cUnclassifiednessWAB);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cGamblingAndLotteries);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cWeapons);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cAdultContent);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cViolenceWC);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cTelephones);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cNetwork);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
                 foreach (CategoryInfo info in list)
                 {
                     SwitchItemInfo item = new SwitchItemInfo(info.Id, info.Name, root);
@@ -554,16 +554,16 @@ namespace Fence.Engine.Modules
             {
                 System.Collections.Generic.List<CategoryInfo> list = new System.Collections.Generic.List<CategoryInfo>();
                 System.Collections.Generic.List<CategoryInfo> allowedCategories = this.GetAllowedCategories(policyId);
-                ICategory standartCategories = this._mng.GetStandartCategories(StandartCategories.cNonStudying);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cNonStudying2);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cDeprecatedSites2);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cUntrusted1);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
-                standartCategories = this._mng.GetStandartCategories(StandartCategories.cReferats);
-                list.Add(new CategoryInfo(standartCategories.ID, Convert.ToInt32(standartCategories.GUID), standartCategories.Name));
+                ICategory standartCategory = this._mng.GetStandartCategories(StandartCategories.cNonStudying);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cNonStudying2);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cDeprecatedSites2);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cUntrusted1);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
+                standartCategory = this._mng.GetStandartCategories(StandartCategories.cReferats);
+                list.Add(new CategoryInfo(standartCategory.ID, Convert.ToInt32(standartCategory.GUID), standartCategory.Name));
                 foreach (CategoryInfo info in list)
                 {
                     SwitchItemInfo item = new SwitchItemInfo(info.Id, info.Name, root);
@@ -585,7 +585,7 @@ namespace Fence.Engine.Modules
                 System.Collections.Generic.List<CategoryInfo> allowedCategories = this.GetAllowedCategories(policyId);
                 // These categories have their own controls elsewhere, so they are left out of the
                 // "other" list.
-                System.Collections.Generic.List<int> list3 = new System.Collections.Generic.List<int> {
+                System.Collections.Generic.List<int> ownControlCategories = new System.Collections.Generic.List<int> {
                     this._mng.GetStandartCategories(StandartCategories.cUnclassifiednessWAB).ID,
                     this._mng.GetStandartCategories(StandartCategories.cViolenceWC).ID,
                     this._mng.GetStandartCategories(StandartCategories.cWeapons).ID,
@@ -613,7 +613,7 @@ namespace Fence.Engine.Modules
                 foreach (CategoryInfo info in categories)
                 {
                     // Categories on the exclusion list above are skipped.
-                    if (!list3.Contains(info.Id))
+                    if (!ownControlCategories.Contains(info.Id))
                     {
                         bool flag = false;
                         foreach (CategoryInfo info2 in allowedCategories)
@@ -2154,7 +2154,7 @@ namespace Fence.Engine.Modules
 
         public void StopFilter(StopFilterVariant variant)
         {
-            int num2 = 0;
+            int minutes = 0;
             if (variant == StopFilterVariant.Stop)
             {
                 // A plain stop uses its own status and carries no period.
@@ -2165,21 +2165,21 @@ namespace Fence.Engine.Modules
                 switch (variant)
                 {
                     case StopFilterVariant.H1:
-                        num2 = 60;
+                        minutes = 60;
                         break;
 
                     case StopFilterVariant.M30:
-                        num2 = 30;
+                        minutes = 30;
                         break;
 
                     case StopFilterVariant.Shutdown:
-                        num2 = STOP_UNTIL_RESET_OPTION;
+                        minutes = STOP_UNTIL_RESET_OPTION;
                         break;
                 }
                 // A timed stop passes its length as a double: 60 for one hour, 30 for half an
-                // hour. Shutdown passes STOP_UNTIL_RESET_OPTION. Any other variant leaves num2 at
+                // hour. Shutdown passes STOP_UNTIL_RESET_OPTION. Any other variant leaves minutes at
                 // 0.
-                this.SafeManagerInvoker(() => _mng.ChangeStatusFilter(StatusFilter.SF_STOPPED_PERSEC, (double) num2));
+                this.SafeManagerInvoker(() => _mng.ChangeStatusFilter(StatusFilter.SF_STOPPED_PERSEC, (double) minutes));
             }
         }
 
@@ -2192,13 +2192,13 @@ namespace Fence.Engine.Modules
         /// </summary>
         private object BaseSafeManagerInvoker(Delegate method, params object[] args)
         {
-            object obj2;
+            object result;
             lock (_mng) {
                 try
                 {
                     try
                     {
-                        obj2 = method.DynamicInvoke(args);
+                        result = method.DynamicInvoke(args);
                     }
                     catch (TargetInvocationException invocationExc)
                     {
@@ -2226,7 +2226,7 @@ namespace Fence.Engine.Modules
                             // connection.
                             this._policy = null;
                             this._mng = this.ConnectToManager();
-                            obj2 = method.DynamicInvoke(args);
+                            result = method.DynamicInvoke(args);
                         }
                         else
                         {
@@ -2275,7 +2275,7 @@ namespace Fence.Engine.Modules
                     }
                     throw new FilterException(exc4, args);
                 }
-                return obj2;
+                return result;
             }
         }
 
@@ -2327,13 +2327,13 @@ namespace Fence.Engine.Modules
         /// </summary>
         private object BaseSafeLogsInvoker(Delegate method, params object[] args)
         {
-            object obj2;
+            object result;
             lock(_logs) {
                 try
                 {
                     try
                     {
-                        obj2 = method.DynamicInvoke(args);
+                        result = method.DynamicInvoke(args);
                     }
                     catch (TargetInvocationException invocationExc)
                     {
@@ -2350,7 +2350,7 @@ namespace Fence.Engine.Modules
                             // Only the logs connection is replaced; the manager and the cached
                             // policy are left alone.
                             this._logs = this.ConnectToLogs();
-                            obj2 = method.DynamicInvoke(args);
+                            result = method.DynamicInvoke(args);
                         }
                         else
                         {
@@ -2370,7 +2370,7 @@ namespace Fence.Engine.Modules
                 {
                     throw new FilterException(exc2, args);
                 }
-                return obj2;
+                return result;
             }
         }
 
