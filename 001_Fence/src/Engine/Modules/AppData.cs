@@ -543,13 +543,13 @@ namespace Fence.Engine.Modules
                         {
                             watchHandle.WaitOne();
 
-                            FilterClass Filter = new FilterClass();
+                            FilterClass filter = new FilterClass();
 
-                            Filter.Init();
+                            filter.Init();
 
                             bool isTrialVersion = false;
                             int restWorkDays = -1;
-                            GetExpirationDateResult result = GateClient.GetExpirationDate(Filter.GuidLCF, out restWorkDays, out isTrialVersion);
+                            GetExpirationDateResult result = GateClient.GetExpirationDate(filter.GuidLCF, out restWorkDays, out isTrialVersion);
 
                             if (result == GetExpirationDateResult.Success)
                             {
@@ -576,7 +576,7 @@ namespace Fence.Engine.Modules
                                 LicenseChanged(null, EventArgs.Empty);
                             }
 
-                            Filter.Disconect();
+                            filter.Disconect();
                         }
                         catch (Exception)
                         {
@@ -681,13 +681,13 @@ namespace Fence.Engine.Modules
         {
             try
             {
-                FilterClass Filter = new FilterClass();
-                Filter.Init();
-                if (Filter.IsAppRegistered())
+                FilterClass filter = new FilterClass();
+                filter.Init();
+                if (filter.IsAppRegistered())
                 {
-                    CheckServerCommands(Filter);
+                    CheckServerCommands(filter);
                 }
-                Filter.Disconect();
+                filter.Disconect();
             }
             catch
             {
@@ -746,13 +746,13 @@ namespace Fence.Engine.Modules
         {
             try
             {
-                FilterClass Filter = new FilterClass();
-                Filter.Init();
-                if (IsAutoPolicySynchronizationAllowed && Filter.IsAppRegistered())
+                FilterClass filter = new FilterClass();
+                filter.Init();
+                if (IsAutoPolicySynchronizationAllowed && filter.IsAppRegistered())
                 {
                     PolicySynchronizer.Synchronize();
                 }
-                Filter.Disconect();
+                filter.Disconect();
             }
             catch
             {
@@ -788,9 +788,9 @@ namespace Fence.Engine.Modules
                 {
                     try
                     {
-                        FilterClass Filter = new FilterClass();
-                        Filter.Init();
-                        int FilterDisabledMinutes = Filter.GetStopFilterMinutes();
+                        FilterClass filter = new FilterClass();
+                        filter.Init();
+                        int FilterDisabledMinutes = filter.GetStopFilterMinutes();
                         if (FilterDisabledMinutes == 0 || FilterDisabledMinutes == FilterClass.STOP_UNTIL_RESET_OPTION) { }
                         else if (FilterDisabledMinutes == 5)
                         {
@@ -799,7 +799,7 @@ namespace Fence.Engine.Modules
                                 Alarm5(null, EventArgs.Empty);
                             }
                         }
-                        Filter.Disconect();
+                        filter.Disconect();
                     }
                     catch
                     {
@@ -2297,10 +2297,10 @@ namespace Fence.Engine.Modules
             }
         }
 
-        public static void CheckServerCommands(FilterClass Filter)
+        public static void CheckServerCommands(FilterClass filter)
         {
             List<ClientCommandBase> waitingCommands;
-            GateClient.GetClientCommands(Filter.GuidLCF, out waitingCommands);
+            GateClient.GetClientCommands(filter.GuidLCF, out waitingCommands);
             bool displayMessages = false;
             foreach (ClientCommandBase command in waitingCommands)
             {
@@ -2631,12 +2631,11 @@ namespace Fence.Engine.Modules
                         {
                             Filter.RemoveUsersFromGroup(group);
 
-                            FilteringCLI.ManagerClass NNMgr = Filter.ConnectToManager();
-                            FilteringCLI.IGroup ig = NNMgr.GetGroup(group.Id);
-                            if (ig.Policy.Params.m_name != group.CurrentPolicy.OriginalName)
+                            FilteringCLI.IGroup engineGroup = Filter.ConnectToManager().GetGroup(group.Id);
+                            if (engineGroup.Policy.Params.m_name != group.CurrentPolicy.OriginalName)
                             {
                                 policyReplaced = true;
-                                string oldPolicyName = ig.Policy.Params.m_name;
+                                string oldPolicyName = engineGroup.Policy.Params.m_name;
                                 builder.AppendFormat(Properties.Resources.S904004, group.Name, oldPolicyName, group.CurrentPolicy.OriginalName);
                                 builder.AppendLine();
                                 builder.AppendLine(Properties.Resources.S600019);
