@@ -317,11 +317,10 @@ namespace Fence.Controls
             SetNodeAccsess(DevicesAccess.ALLOW);
             // A plain substring match. Selecting "C:\A" also catches "C:\A\B", and any path
             // containing "C:\A".
-            var lst = AppData.SelectedPolicy.Devices.FindAll(d => d.m_name.Contains(controlledFolders.SelectedNode.Name));
             var devices = AppData.SelectedPolicy.Devices;
             for (int i = 0; i < devices.Count; i++)
             {
-                if (!lst.Contains(devices[i])) continue;
+                if (!devices[i].m_name.Contains(controlledFolders.SelectedNode.Name)) continue;
                 var li = devices[i];
                 li.m_access = DevicesAccess.ALLOW;
                 devices[i] = li;
