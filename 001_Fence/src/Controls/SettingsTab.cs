@@ -506,11 +506,7 @@ namespace Fence.Controls
 
         private void bwSynchronizer_DoWork(Object sender, DoWorkEventArgs e)
         {
-            try
-            {
-                PolicySynchronizer.Synchronize();
-            }
-            catch { throw; }
+            PolicySynchronizer.Synchronize();
         }
 
         private void bProxySettings_Click(Object sender, EventArgs e)
