@@ -216,6 +216,28 @@ namespace Fence.Tests
                 Assert.Equal(minutes[i], Math.Round((allowed.ToDate - allowed.FromDate).TotalMinutes));
                 Assert.DoesNotContain(_filter.GetBlackList(policyId).AllHosts, item => item.Host == host);
             }
+
+            // The child's policy is removed while the popup is open: the filter's error is shown
+            // and the popup closes.
+            ManagerClass manager = _filter.ConnectToManager();
+            Guid removed = Guid.NewGuid();
+            manager.CreatePolicyOnBase(removed, policyId);
+            IGroup group = manager.CreateGroup();
+            group.SetPolicy(removed);
+            group.AddUser("S-1-5-21-1-2-3-1002", "child");
+            try
+            {
+                popup.FillForm("removed.example.ru", new List<CategoryInfo>(), "S-1-5-21-1-2-3-1002");
+                popup.Show();
+                manager.RemovePolicy(removed);
+                Get<Control>(popup, "tPassword").Text = PASSWORD;
+                Assert.Equal(new[] { Text("S901913") }, TestHelpers.Answer(DialogResult.OK, () => Handler(popup, "bOK_Click")));
+                Assert.False(popup.Visible);
+            }
+            finally
+            {
+                manager.RemoveGroup(group.ID);
+            }
         }
 
         /// <summary>

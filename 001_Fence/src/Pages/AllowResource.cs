@@ -108,10 +108,6 @@ namespace Fence.Pages
 
             if (err) return;
 
-            // The host is taken off the block list before it is added to the allow list. This call
-            // is outside the try, so a FilterException here is not caught.
-            filter.RemoveBlackHost(_policy.Id, _resource);
-
             // Defaults to Forever, and each later check overrides it. Only one radio button is
             // expected to be checked.
             UnblockUrlPeriod period = UnblockUrlPeriod.Forever;
@@ -124,6 +120,8 @@ namespace Fence.Pages
 
             try
             {
+                // The host is taken off the block list before it is added to the allow list.
+                filter.RemoveBlackHost(_policy.Id, _resource);
                 filter.AddWhiteHost(_policy.Id, _resource, period);
 
                 AppData.SendPolicyUpdatedEvent();
